@@ -1,0 +1,90 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows one of six wheel models on this frame, chosen by the first of the PlayerPrefs keys
+/// CFWheel1 to CFWheel6 that holds 1.
+/// </summary>
+public class CarFrame_Wheel1 : MonoBehaviour
+{
+    public GameObject[] Wheel;
+    /// <summary>
+    /// Static, so it is shared by every instance of this class; each Start re-arms it.
+    /// </summary>
+    public static bool CF_1_Wheel1 = false;
+    void Start()
+    {
+        CF_1_Wheel1 = true;
+    }
+    // Update is called once per frame
+    void Update()
+    {
+        // Refreshes every frame for about one second after Start, so a selection saved in that
+        // window is still picked up.
+        if (CF_1_Wheel1)
+        {
+            // Keys are tested in order, so if several hold 1 the lowest-numbered wheel wins; if
+            // none does, no wheel is changed. Wheel needs at least six entries.
+            if (PlayerPrefs.GetInt("CFWheel1") == 1)
+            {
+                Wheel[0].SetActive(true);
+                Wheel[1].SetActive(false);
+                Wheel[2].SetActive(false);
+                Wheel[3].SetActive(false);
+                Wheel[4].SetActive(false);
+                Wheel[5].SetActive(false);
+            }
+            else if (PlayerPrefs.GetInt("CFWheel2") == 1)
+            {
+                Wheel[0].SetActive(false);
+                Wheel[1].SetActive(true);
+                Wheel[2].SetActive(false);
+                Wheel[3].SetActive(false);
+                Wheel[4].SetActive(false);
+                Wheel[5].SetActive(false);
+            }
+            else if (PlayerPrefs.GetInt("CFWheel3") == 1)
+            {
+                Wheel[0].SetActive(false);
+                Wheel[1].SetActive(false);
+                Wheel[2].SetActive(true);
+                Wheel[3].SetActive(false);
+                Wheel[4].SetActive(false);
+                Wheel[5].SetActive(false);
+            }
+            else if (PlayerPrefs.GetInt("CFWheel4") == 1)
+            {
+                Wheel[0].SetActive(false);
+                Wheel[1].SetActive(false);
+                Wheel[2].SetActive(false);
+                Wheel[3].SetActive(true);
+                Wheel[4].SetActive(false);
+                Wheel[5].SetActive(false);
+            }
+            else if (PlayerPrefs.GetInt("CFWheel5") == 1)
+            {
+                Wheel[0].SetActive(false);
+                Wheel[1].SetActive(false);
+                Wheel[2].SetActive(false);
+                Wheel[3].SetActive(false);
+                Wheel[4].SetActive(true);
+                Wheel[5].SetActive(false);
+            }
+            else if (PlayerPrefs.GetInt("CFWheel6") == 1)
+            {
+                Wheel[0].SetActive(false);
+                Wheel[1].SetActive(false);
+                Wheel[2].SetActive(false);
+                Wheel[3].SetActive(false);
+                Wheel[4].SetActive(false);
+                Wheel[5].SetActive(true);
+            }
+            // Called each frame while the flag is set, so several t1 calls get queued; each only
+            // clears the flag.
+            Invoke("t1", 1f);
+        }
+    }
+    void t1()
+    {
+        CF_1_Wheel1 = false;
+    }
+}

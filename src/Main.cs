@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Declares no members, so the component adds no behaviour.
+/// </summary>
+public class Main : MonoBehaviour {
+
+}
