@@ -107,7 +107,7 @@ namespace UnityEngine
 			{
 				// A RectTransform takes the place of the plain Transform, as on a UI object.
 				t.gameObjectRef = this;
-				t.CopyFrom(transform);
+				t.Replace(transform);
 				components[components.IndexOf(transform)] = t;
 				transform = t;
 				return t;
@@ -147,6 +147,7 @@ namespace UnityEngine
 			copy.tag = tag;
 			copy.layer = layer;
 			copy.activeSelfValue = activeSelfValue;
+			if (transform.GetType() != typeof(Transform)) copy.AddComponent(transform.GetType());
 			copy.transform.CopyFrom(transform);
 			copy.transform.SetParent(parent);
 			foreach (Component c in components)

@@ -23,11 +23,17 @@ namespace UnityEngine
 			position = world;
 		}
 
-		internal void CopyFrom(Transform t)
+		internal virtual void CopyFrom(Transform t)
 		{
 			localPosition = t.localPosition;
 			localRotation = t.localRotation;
 			localScale = t.localScale;
+		}
+
+		// Takes the place of another transform of the same object.
+		internal void Replace(Transform t)
+		{
+			CopyFrom(t);
 			if (t.parentRef != null) { parentRef = t.parentRef; parentRef.children[parentRef.children.IndexOf(t)] = this; }
 			children.AddRange(t.children);
 			foreach (Transform c in children) c.parentRef = this;
@@ -69,5 +75,11 @@ namespace UnityEngine
 	{
 		public Vector2 offsetMin;
 		public Vector2 offsetMax;
+
+		internal override void CopyFrom(Transform t)
+		{
+			base.CopyFrom(t);
+			if (t is RectTransform r) { offsetMin = r.offsetMin; offsetMax = r.offsetMax; }
+		}
 	}
 }
