@@ -68,6 +68,8 @@ namespace UnityEngine
 					foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 						if (!f.IsInitOnly && !f.IsLiteral) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
 			}
+			// The paint add-on is one of the project's scripts in Unity: its static starts over too.
+			ixbeZa.PaintManager.mobilePaint = null;
 		}
 
 		/// <summary>Loads a scene at once (the host's start), as a single load does.</summary>
