@@ -64,7 +64,7 @@ public partial class Unlocked_Items : MonoBehaviour
 			BulbPannelAnim.GetComponent<Animation> ().Play ("PannelDown");
 			// Invoke looks up the method by its string name at run time. Renaming the target
 			// method breaks the call without any compile error.
-			Invoke ("WheelClosePannel", 1.5f);
+			Invoke ("BulbClosePannel", 1.5f);
 		}
 		else {
 			// The failure path spends nothing and changes no saved keys. It only shows the

@@ -637,4 +637,13 @@ public partial class Unlocked_Items : MonoBehaviour {
 			NotEnoughCredit.SetActive(true);
 		}
 	}
+	/// <summary>
+	/// Closes the hammer panel 1.5 seconds after a hammer purchase, like the wrench and welding
+	/// closers.
+	/// </summary>
+	void Hammer_Pannel(){
+		SP_Anim.SetActive(false);
+		HammerPannel.SetActive(false);
+		Clickable3.SetActive(false);
+	}
 }

@@ -7,7 +7,7 @@ using UnityEngine.Analytics;
 /// there is one, sets the item's unlock flag, stores the new selection, refreshes the UI, plays the
 /// sound and the panel animation, then hides the panel 1.5 s later.
 /// </summary>
-public class Unlocked_Items : MonoBehaviour
+public partial class Unlocked_Items : MonoBehaviour
 {
     public GameObject BG_Particle, SP_Anim;
     public AudioClip PannelOut;
@@ -15,13 +15,7 @@ public class Unlocked_Items : MonoBehaviour
     public GameObject Car_Paint_DesignLayers;
     public GameObject[] P_DSelect, P_DNotSelected, Paint_Reset_Buttons, Paint_SelectButton;
     public GameObject PaintTransform, PaintPannel, PaintAnim, Clickable6;
-    public GameObject NotEnoughCredit;
 
-    /// <summary>
-    /// Static, so one value is shared by every instance and every scene. Only ever set to true
-    /// here, never cleared.
-    /// </summary>
-    public static bool CheckUnLocked;
     #region TowelUnlocked
     /// <summary>
     /// Towel purchase for 195 diamonds. If the "Diamond" key was never saved, GetInt returns 0 and

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// Hides the lock overlay of each bought tool or upgrade and sells the sixth fuel filler for gems.
 /// The lock pass runs only when the static CheckUnLocked flag is raised, not every frame.
 /// </summary>
-public class Unlocked_Items : MonoBehaviour {
+public partial class Unlocked_Items : MonoBehaviour {
 	
 	/// <summary>
 	/// Hand[2] is never touched below. The "Hand3" pref hides the six Wheel_Hand objects instead.
@@ -15,8 +15,6 @@ public class Unlocked_Items : MonoBehaviour {
 	public GameObject[] Hand;
 	public GameObject[] Wheel_Hand;
 	
-	public GameObject SP_Anim;
-	public AudioClip PannelOut;
 	
 	public GameObject[] Screw_Unlocked;
 	public GameObject[] Wheel_Unlocked1;

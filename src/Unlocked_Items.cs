@@ -5,6 +5,33 @@ using UnityEngine.UI;
 
 public partial class Unlocked_Items : MonoBehaviour
 {
+    //Wheel 1
+    public GameObject WheelPannel, WheelPannelAnim, WheelDummy, WheelNew, WheelButton2Display, Clickable;
+    public GameObject[] TyreDamage, WheelSelected, WheelUNSelected, Blast_WheelSelected1, Blast_WheelSelected2;
+    //Wheel 2
+    public GameObject WheelPannel_2, WheelPannelAnim_2, WheelG, WheelDummy_2, WheelNew_2, WheelGPannel1;
+    public GameObject Screw, Arrow1, PointL2, ScrewPannelGrey, G;
+    //Inflator
+    public GameObject InflatorTransform, InflatorPannel, InflatorPannelAnim;
+    //Screw small
+    public GameObject ScrewPannel2, ScrewPannelAnim2, ScrewArrow, Screw_2, Clickable2;
+    //Bulb 1
+    public GameObject BulbPannel, BulbPannelAnim, Button_L, B_Hand2, BulbButton_2;
+    public GameObject[] Selected, NotSelected;
+    //Bulb 2
+    public GameObject BulbPannel_2, BulbPannelAnim_2, B_Arrow1, ScrewArrow_Repeat, B_Screw, B_ScrewPannelGrey, B_G;
+    public GameObject ScrewRightD1, ScrewRightD2, ScrewLeftD1, ScrewLeftD2, ScrewRight1, ScrewRight2, ScrewLeft1, ScrewLeft2;
+    public GameObject CarFront1, CarFront2, CarFront1Nut;
+    //Spray, Wrench, Welding Gun, Hammer
+    public GameObject SprayPannel, SprayAnim, SprayTransform, SprayLevel, Brush_Arrow1, Clickable3;
+    public Image SprayBarMove;
+    public GameObject WrenchPannel, WrenchAnim, WrenchTransform, WrenchArrow1;
+    public GameObject WeldPannel, WeldAnim, WeldTransform, WeldArrow1;
+    public GameObject HammerPannel, HammerAnim, HammerTransform, HammerArrow1;
+    //Spoilers
+    public GameObject SpoilerPannel, SpoilerAnim, Spoiler_Grey_Pf, Spoiler_Green, Agree_Pannel;
+    //Bottle
+    public GameObject BottlePannel, BottleAnim, BottleTransform;
 
     public void Wheel3()
     {
