@@ -75,7 +75,6 @@ public class CarAssemblyTasks : MonoBehaviour {
         }
         // Request one pass of the step check in the first Update after loading.
         Check_Tasks = true;
-        Restart_Game = false;
 	}
     public void InApp_Button()
     {

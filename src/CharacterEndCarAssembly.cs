@@ -180,7 +180,7 @@ public class CharacterEndCarAssembly : MonoBehaviour
   void t7()
   {
 		//Scripts
-    Count[0].GetComponent<Count_Task6_1>().enabled = true;
+    Count[0].GetComponent<Count_Task6>().enabled = true;
     Count[1].GetComponent<Count_Task3>().enabled = true;
     Count[2].GetComponent<Count_Task3>().enabled = true;
     Count[3].GetComponent<Count_Task4>().enabled = true;
