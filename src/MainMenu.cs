@@ -62,7 +62,7 @@ public class MainMenu : MonoBehaviour {
 	}
 
 	public void R_Ads(){
-		PlayerPrefs.SetInt ("RemoveAds",1);	
+		PlayerPrefs.SetInt ("R_Ads",1);	
 	}
 
 	public void U_Levels(){
@@ -199,6 +199,9 @@ public class MainMenu : MonoBehaviour {
 	public void No()
 	{
 		if (PlayerPrefs.GetInt ("R_Ads") != 1) {
+			if (UnityEngine.Advertisements.Advertisement.IsReady ()) {
+				UnityEngine.Advertisements.Advertisement.Show ();
+			}
 		}
 		ExitPannelAnim.GetComponent<Animation> ().Play ("PopupClose");
 		Invoke ("t2", 0.6f);
@@ -217,6 +220,9 @@ public class MainMenu : MonoBehaviour {
 	public void Back()
 	{
 		if (PlayerPrefs.GetInt ("R_Ads") != 1) {
+			if (UnityEngine.Advertisements.Advertisement.IsReady ()) {
+				UnityEngine.Advertisements.Advertisement.Show ();
+			}
 		}
 
 		SettingPannelAnim.GetComponent<Animation> ().Play ("PopupClose");
@@ -233,8 +239,47 @@ public class MainMenu : MonoBehaviour {
 		UnityEngine.Analytics.Analytics.CustomEvent ("Game_Setting",new Dictionary<string,object>{
 		});
 		if (PlayerPrefs.GetInt ("R_Ads") != 1) {
+			if (UnityEngine.Advertisements.Advertisement.IsReady ()) {
+				UnityEngine.Advertisements.Advertisement.Show ();
+			}
 		}
 		SettingPannel.SetActive (true);
+	}
+	public void Sound_Off()
+	{
+		PlayerPrefs.SetInt ("S", 1);
+		SoundOn.SetActive (false);
+		SoundOFF.SetActive (true);
+		if (PlayerPrefs.GetInt ("B") != 1) {
+			AudioSource.PlayClipAtPoint (Click, transform.position);
+		}
+	}
+	public void Sound_On()
+	{
+		PlayerPrefs.SetInt ("S", 0);
+		SoundOFF.SetActive (false);
+		SoundOn.SetActive (true);
+		if (PlayerPrefs.GetInt ("B") != 1) {
+			AudioSource.PlayClipAtPoint (Click, transform.position);
+		}
+	}
+	public void BSound_Off()
+	{
+		PlayerPrefs.SetInt ("B", 1);
+		BSoundOn.SetActive (false);
+		BSoundOFF.SetActive (true);
+		if (PlayerPrefs.GetInt ("B") != 1) {
+			AudioSource.PlayClipAtPoint (Click, transform.position);
+		}
+	}
+	public void BSound_On()
+	{
+		PlayerPrefs.SetInt ("B", 0);
+		BSoundOFF.SetActive (false);
+		BSoundOn.SetActive (true);
+		if (PlayerPrefs.GetInt ("B") != 1) {
+			AudioSource.PlayClipAtPoint (Click, transform.position);
+		}
 	}
 	public void More()
 	{
@@ -275,6 +320,9 @@ public class MainMenu : MonoBehaviour {
 		UnityEngine.Analytics.Analytics.CustomEvent ("Game_Exit",new Dictionary<string,object>{
 		});
 		if (PlayerPrefs.GetInt ("R_Ads") != 1) {
+			if (UnityEngine.Advertisements.Advertisement.IsReady ()) {
+				UnityEngine.Advertisements.Advertisement.Show ();
+			}
 		}
 		ExitPannel.SetActive (true);
 	}
