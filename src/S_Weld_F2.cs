@@ -57,6 +57,7 @@ public class S_Weld_F2 : MonoBehaviour
         G.SetActive(true);
         GrayPannel_Weld.SetActive(true);
         W.SetActive(true);
+        GrayPannel_Cloth.SetActive(false);
         Cloth_Pannel.SetActive(true);
     }
 }
