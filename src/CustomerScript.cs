@@ -476,7 +476,7 @@ public class CustomerScript : MonoBehaviour
          
          if(Denting_Shop_Character==true)
          {
-             Customer[0].GetComponent<Animation>().Play("idle1");
+             Customer[3].GetComponent<Animation>().Play("idle1");
              Character[0].GetComponent<Animation>().Play("idle1");
             Character[1].GetComponent<Animation>().Play("idle1");
             Character[2].GetComponent<Animation>().Play("idle1");
