@@ -1,0 +1,239 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>J19: the electrician (car 2) — scanner, wires, manual screws, bulbs.</summary>
+public class ElectricianTests : EngineTest
+{
+	static readonly Vector3 Home = new Vector3(7.391f, -3.74f, 0);
+
+	/// <summary>A drag tool at its home spot: a small trigger box with the tag its spots look for.</summary>
+	static T Tool<T>(string tag, float x, float y) where T : MonoBehaviour
+	{
+		T tool = Place<T>(tag + " tool", x, y);
+		tool.gameObject.tag = tag;
+		tool.transform.localScale = new Vector3(0.1f, 0.1f, 1);
+		tool.gameObject.AddComponent<BoxCollider2D>().isTrigger = true;
+		return tool;
+	}
+
+	/// <summary>A spot the tool is dragged onto: a small box of the collider type its script switches.</summary>
+	static T Spot<T, C>(float x, float y, bool on = true) where T : MonoBehaviour where C : Collider2D
+	{
+		T spot = Place<T>(typeof(T).Name, x, y);
+		spot.transform.localScale = new Vector3(0.1f, 0.1f, 1);
+		spot.gameObject.AddComponent<C>().enabled = on;
+		return spot;
+	}
+
+	/// <summary>A row of hidden objects, as the six choices of a panel.</summary>
+	static GameObject[] Set(string name, int count)
+	{
+		GameObject[] set = Enumerable.Range(1, count).Select(i => new GameObject(name + i)).ToArray();
+		Hide(set);
+		return set;
+	}
+
+	static bool[] Only(int index) { return Enumerable.Range(0, 6).Select(i => i == index).ToArray(); }
+	static bool[] Keys(string family) { return Enumerable.Range(1, 6).Select(i => PlayerPrefs.GetInt(family + i) == 1).ToArray(); }
+	static bool[] Shown(GameObject[] set) { return set.Select(g => g.activeSelf).ToArray(); }
+
+	static void Hide(params GameObject[] objects) { foreach (GameObject go in objects) go.SetActive(false); }
+
+	[Fact]
+	public void J19_ScannerOnItsSpotShowsTheWires()
+	{
+		MainCamera();
+		ScannerScript scanner = Tool<ScannerScript>("Scanner", Home.x, Home.y);
+		Scanner1 spot = Spot<Scanner1, BoxCollider2D>(0, 0);
+		spot.Scanner_Transform = scanner.gameObject;
+		Hide(spot.Scanner1_P, spot.Electrical_Connnection_1, spot.Scanner2W);
+
+		Drag(scanner.gameObject, spot.transform.position);
+		Assert.False(scanner.gameObject.activeSelf);
+		Assert.True(spot.Scanner1_P.activeSelf);
+		Assert.True(spot.Scanner2W.activeSelf);
+		Assert.False(spot.MenuButton.activeSelf);
+		Assert.False(spot.Score.activeSelf);
+		Assert.False(spot.GetComponent<BoxCollider2D>().enabled);
+
+		Engine.Run(2f);
+		Assert.False(spot.Scanner1_P.activeSelf);
+		Assert.True(spot.Electrical_Connnection_1.activeSelf);
+		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+	}
+
+	[Fact]
+	public void J19_WiresOnTheirSocketsOpenTheScrewStage()
+	{
+		MainCamera();
+		Drag_TransformElectricWires green = Tool<Drag_TransformElectricWires>("G", -6, 3);
+		green.Object = green.transform; green.a = -6; green.b = 3;
+		Drag_TransformElectricWires2 red = Tool<Drag_TransformElectricWires2>("R", -6, 0);
+		red.Object = red.transform; red.a = -6; red.b = 0;
+		Drag_TransformElectricWires3 purple = Tool<Drag_TransformElectricWires3>("P", -6, -3);
+		purple.Object = purple.transform; purple.a = -6; purple.b = -3;
+		ElectricalPoint1 greenSocket = Spot<ElectricalPoint1, CapsuleCollider2D>(2, 3);
+		greenSocket.GreenTransform = green.gameObject;
+		ElectricalPoint2 redSocket = Spot<ElectricalPoint2, CapsuleCollider2D>(2, 0);
+		redSocket.RedTransform = red.gameObject;
+		ElectricalPoint3_1 purpleSocket = Spot<ElectricalPoint3_1, CapsuleCollider2D>(2, -3);
+		purpleSocket.PurpleTransform = purple.gameObject;
+		purpleSocket.WireValue = 3;
+		Hide(greenSocket.G_Connected, redSocket.R_Connected, purpleSocket.P_Connected, purpleSocket.SccrewPannel, purpleSocket.MenuButton);
+		PlayerPrefs.SetInt("Wires", 2); // left from an earlier round: the red socket clears it
+
+		// A wire dropped on another colour's socket is not taken: it goes back to its place.
+		Drag(red.gameObject, greenSocket.transform.position);
+		Assert.Equal(0, PlayerPrefs.GetInt("Wires"));
+		Assert.Equal(new Vector3(-6, 0, 0), red.transform.position);
+		Assert.True(greenSocket.GetComponent<CapsuleCollider2D>().enabled);
+
+		Drag(green.gameObject, greenSocket.transform.position);
+		Drag(red.gameObject, redSocket.transform.position);
+		Engine.Run(2.5f);
+		Assert.Equal(2, PlayerPrefs.GetInt("Wires"));
+		Assert.True(greenSocket.G_Connected.activeSelf);
+		Assert.True(redSocket.R_Connected.activeSelf);
+		Assert.False(purpleSocket.SccrewPannel.activeSelf); // two wires of three open nothing
+
+		Drag(purple.gameObject, purpleSocket.transform.position);
+		Engine.Run(1.5f);
+		Assert.True(purpleSocket.P_Connected.activeSelf);
+		Assert.False(purpleSocket.SccrewPannel.activeSelf);
+		Engine.Run(1f);
+		Assert.True(purpleSocket.SccrewPannel.activeSelf);
+		Assert.True(purpleSocket.SccrewPannelW.activeSelf);
+		Assert.False(purpleSocket.SccrewPannelGrey.activeSelf);
+		Assert.False(purpleSocket.Electric_Wire_Connection1.activeSelf);
+		Assert.True(purpleSocket.MenuButton.activeSelf);
+		Assert.False(PlayerPrefs.HasKey("Wires"));
+		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+	}
+
+	[Fact]
+	public void J19_ScrewsOutAndBackInEndTheLevel()
+	{
+		MainCamera();
+		ScrewTransform driver = Tool<ScrewTransform>("Mannual_Screw", Home.x, Home.y);
+		driver.Object = driver.transform;
+		Car2_Task car = Place<Car2_Task>("Car2_Task");
+		car.Screw = driver.gameObject;
+		Screw1 out1 = Spot<Screw1, PolygonCollider2D>(4.468994f, -1.972992f);
+		Screw2 out2 = Spot<Screw2, PolygonCollider2D>(5.534973f, -2.588013f, false);
+		Screw3 out3 = Spot<Screw3, PolygonCollider2D>(0.3200073f, -1.98999f, false);
+		Screw4 last = Spot<Screw4, PolygonCollider2D>(2.5f, 0.5f, false);
+		Screw4End lastIn = Engine.Blanks(last.gameObject.AddComponent<Screw4End>());
+		Screw1End in1 = Spot<Screw1End, PolygonCollider2D>(4.468994f, -2.170013f);
+		Screw2End in2 = Spot<Screw2End, PolygonCollider2D>(5.534973f, -2.809998f, false);
+		Screw3End in3 = Spot<Screw3End, PolygonCollider2D>(0.3200073f, -2.173004f, false);
+		lastIn.enabled = in2.enabled = in3.enabled = false;
+		out1.Screw_P_Collider2D = out2.gameObject;
+		out2.Screw_P_Collider2D = out3.gameObject;
+		out3.Screw_P_Collider2D = last.gameObject;
+		in1.Screw_P_Collider2D = in1.Screw2End_Script = in2.gameObject;
+		in2.Screw_P_Collider2D = in2.Screw2End_Script = in3.gameObject;
+		in3.Screw_P_Collider2D = in3.Screw4End_Script = last.gameObject;
+		out1.Screw_Transform = out2.Screw_Transform = out3.Screw_Transform = last.Screw_Transform = driver.gameObject;
+		out1.Screw_Object = out2.Screw_Object = out3.Screw_Object = last.Screw_Object = driver.gameObject;
+		in1.Screw_Transform = in2.Screw_Transform = in3.Screw_Transform = lastIn.Screw_Transform = driver.gameObject;
+		in1.Screw_Object = in2.Screw_Object = in3.Screw_Object = lastIn.Screw_Object = driver.gameObject;
+		Hide(last.Hand_R, last.Button_R_Button, lastIn.Stars, lastIn.Character, lastIn.CharacterEnd);
+
+		// A screw can't go back in before the four are out: the screwdriver returns home.
+		Drag(driver.gameObject, in1.transform.position);
+		Engine.Run(2f);
+		Assert.True(in1.GetComponent<PolygonCollider2D>().enabled);
+		Assert.Equal(Home, driver.transform.position);
+
+		foreach (MonoBehaviour bolt in new MonoBehaviour[] { out1, out2, out3 })
+		{
+			Drag(driver.gameObject, bolt.transform.position);
+			Engine.Run(1.6f);
+			Assert.False(bolt.GetComponent<PolygonCollider2D>().enabled);
+			Assert.True(driver.gameObject.activeSelf);
+			Assert.Equal(bolt.transform.position, driver.transform.position);
+		}
+		Drag(driver.gameObject, last.transform.position);
+		Engine.Run(3.6f);
+		Assert.False(driver.gameObject.activeSelf);
+		Assert.True(last.Hand_R.activeSelf);
+		Assert.True(last.Button_R_Button.activeSelf);
+		Assert.False(last.ScrewCover1.activeSelf);
+		Assert.True(lastIn.enabled);
+
+		// The bulbs are changed; the second bulb brings the screwdriver back.
+		car.Bulb_1();
+		Engine.Frame();
+		Assert.True(driver.gameObject.activeSelf);
+		Assert.Equal(Home, driver.transform.position);
+
+		foreach (MonoBehaviour bolt in new MonoBehaviour[] { in1, in2, in3 })
+		{
+			Drag(driver.gameObject, bolt.transform.position);
+			Engine.Run(1.6f);
+			Assert.False(bolt.GetComponent<PolygonCollider2D>().enabled);
+			Assert.True(driver.gameObject.activeSelf);
+		}
+		Drag(driver.gameObject, last.transform.position);
+		Engine.Run(1.6f);
+		Assert.False(driver.gameObject.activeSelf);
+		Assert.True(lastIn.Stars.activeSelf);
+		Assert.True(lastIn.Character.activeSelf);
+		Assert.True(lastIn.CharacterEnd.activeSelf);
+		Assert.False(lastIn.ShowObjects.activeSelf);
+		Assert.False(lastIn.Score.activeSelf);
+		Assert.False(lastIn.MenuButton.activeSelf);
+		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+	}
+
+	[Fact]
+	public void J19_ScrewAndBulbsPickedAreSavedAndShown()
+	{
+		Car2_Task car = Place<Car2_Task>("Car2_Task");
+		car.Selected = Set("Selected", 6);
+		car.NotSelected = Set("NotSelected", 6);
+		MannualScrewPlayerPref screws = Place<MannualScrewPlayerPref>("Screws");
+		screws.Screw = Set("Screw", 6);
+		Bulb_PlayerPref1 front = Place<Bulb_PlayerPref1>("Bulbs");
+		front.Bulb = Set("Bulb", 6);
+		Bulb_PlayerPref2 back = Place<Bulb_PlayerPref2>("Bulbs2");
+		back.Bulb = Set("2Bulb", 6);
+		Hide(car.BulbPannel, car.BulbPannel_2, car.Button_L);
+		Engine.Frame();
+
+		car.ScrewPannel_Open();
+		Assert.True(car.ScrewPannel.activeSelf);
+		Assert.False(car.Screw.activeSelf);
+		car.Screw5();
+		Engine.Run(1.6f);
+		Assert.Equal(Only(4), Keys("S_Screw"));
+		Assert.Equal(Only(4), Shown(screws.Screw));
+		Assert.True(car.Screw.activeSelf);
+		Assert.False(car.ScrewPannel.activeSelf);
+
+		car.Bulb_B1();
+		Assert.True(car.BulbPannel.activeSelf);
+		Assert.False(car.Button_R.activeSelf);
+		car.Bulb4();
+		Engine.Run(1.6f);
+		Assert.Equal(Only(3), Keys("Bulb"));
+		Assert.Equal(Only(3), Shown(front.Bulb));
+		Assert.False(front.Bulb_Dummy.activeSelf);
+		Assert.Equal(Only(3), Shown(car.Selected));
+		Assert.Equal(Only(3).Select(b => !b), Shown(car.NotSelected));
+		Assert.False(car.BulbPannel.activeSelf);
+		Assert.True(car.Button_L.activeSelf);
+
+		car.Bulb_B2();
+		Assert.True(car.BulbPannel_2.activeSelf);
+		car.Bulb_6();
+		Engine.Run(1.6f);
+		Assert.Equal(Only(5), Keys("2Bulb"));
+		Assert.Equal(Only(5), Shown(back.Bulb));
+		Assert.Equal(Only(3), Keys("Bulb"));
+		Assert.False(car.BulbPannel_2.activeSelf);
+		Assert.False(car.ScrewPannelGrey.activeSelf);
+		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+	}
+}
