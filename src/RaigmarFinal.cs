@@ -47,7 +47,7 @@ public class RaigmarFinal : MonoBehaviour {
 		Rust_Ragmar.SetActive (false);
 		RaigmarSound.SetActive (false);
 		Hammer_Pannel.SetActive (true);
-		DragTransform.dragging = false;
+		RustTransform.dragging = false;
 		G.SetActive (true);
 		GrayPannel_Raigmar.SetActive (true);
 		W.SetActive (true);
