@@ -213,6 +213,7 @@ public class Car_3Tasks : MonoBehaviour {
 		});
 
 		SprayLevel.SetActive (true);
+		SprayBarMove.fillAmount = 1;
 		if (PlayerPrefs.GetInt ("B") != 1) {
 			AudioSource.PlayClipAtPoint (PannelOut, transform.position);
 		}
