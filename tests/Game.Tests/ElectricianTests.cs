@@ -119,34 +119,34 @@ public class ElectricianTests : EngineTest
 		driver.Object = driver.transform;
 		Car2_Task car = Place<Car2_Task>("Car2_Task");
 		car.Screw = driver.gameObject;
-		Screw1 out1 = Spot<Screw1, PolygonCollider2D>(4.468994f, -1.972992f);
-		Screw2 out2 = Spot<Screw2, PolygonCollider2D>(5.534973f, -2.588013f, false);
-		Screw3 out3 = Spot<Screw3, PolygonCollider2D>(0.3200073f, -1.98999f, false);
-		Screw4 last = Spot<Screw4, PolygonCollider2D>(2.5f, 0.5f, false);
-		Screw4End lastIn = Engine.Blanks(last.gameObject.AddComponent<Screw4End>());
-		Screw1End in1 = Spot<Screw1End, PolygonCollider2D>(4.468994f, -2.170013f);
-		Screw2End in2 = Spot<Screw2End, PolygonCollider2D>(5.534973f, -2.809998f, false);
-		Screw3End in3 = Spot<Screw3End, PolygonCollider2D>(0.3200073f, -2.173004f, false);
-		lastIn.enabled = in2.enabled = in3.enabled = false;
-		out1.Screw_P_Collider2D = out2.gameObject;
-		out2.Screw_P_Collider2D = out3.gameObject;
-		out3.Screw_P_Collider2D = last.gameObject;
-		in1.Screw_P_Collider2D = in1.Screw2End_Script = in2.gameObject;
-		in2.Screw_P_Collider2D = in2.Screw2End_Script = in3.gameObject;
-		in3.Screw_P_Collider2D = in3.Screw4End_Script = last.gameObject;
-		out1.Screw_Transform = out2.Screw_Transform = out3.Screw_Transform = last.Screw_Transform = driver.gameObject;
-		out1.Screw_Object = out2.Screw_Object = out3.Screw_Object = last.Screw_Object = driver.gameObject;
-		in1.Screw_Transform = in2.Screw_Transform = in3.Screw_Transform = lastIn.Screw_Transform = driver.gameObject;
-		in1.Screw_Object = in2.Screw_Object = in3.Screw_Object = lastIn.Screw_Object = driver.gameObject;
-		Hide(last.Hand_R, last.Button_R_Button, lastIn.Stars, lastIn.Character, lastIn.CharacterEnd);
+		Screw1 screwOut1 = Spot<Screw1, PolygonCollider2D>(4.468994f, -1.972992f);
+		Screw2 screwOut2 = Spot<Screw2, PolygonCollider2D>(5.534973f, -2.588013f, false);
+		Screw3 screwOut3 = Spot<Screw3, PolygonCollider2D>(0.3200073f, -1.98999f, false);
+		Screw4 lastScrew = Spot<Screw4, PolygonCollider2D>(2.5f, 0.5f, false);
+		Screw4End lastScrewIn = Engine.Blanks(lastScrew.gameObject.AddComponent<Screw4End>());
+		Screw1End screwIn1 = Spot<Screw1End, PolygonCollider2D>(4.468994f, -2.170013f);
+		Screw2End screwIn2 = Spot<Screw2End, PolygonCollider2D>(5.534973f, -2.809998f, false);
+		Screw3End screwIn3 = Spot<Screw3End, PolygonCollider2D>(0.3200073f, -2.173004f, false);
+		lastScrewIn.enabled = screwIn2.enabled = screwIn3.enabled = false;
+		screwOut1.Screw_P_Collider2D = screwOut2.gameObject;
+		screwOut2.Screw_P_Collider2D = screwOut3.gameObject;
+		screwOut3.Screw_P_Collider2D = lastScrew.gameObject;
+		screwIn1.Screw_P_Collider2D = screwIn1.Screw2End_Script = screwIn2.gameObject;
+		screwIn2.Screw_P_Collider2D = screwIn2.Screw2End_Script = screwIn3.gameObject;
+		screwIn3.Screw_P_Collider2D = screwIn3.Screw4End_Script = lastScrew.gameObject;
+		screwOut1.Screw_Transform = screwOut2.Screw_Transform = screwOut3.Screw_Transform = lastScrew.Screw_Transform = driver.gameObject;
+		screwOut1.Screw_Object = screwOut2.Screw_Object = screwOut3.Screw_Object = lastScrew.Screw_Object = driver.gameObject;
+		screwIn1.Screw_Transform = screwIn2.Screw_Transform = screwIn3.Screw_Transform = lastScrewIn.Screw_Transform = driver.gameObject;
+		screwIn1.Screw_Object = screwIn2.Screw_Object = screwIn3.Screw_Object = lastScrewIn.Screw_Object = driver.gameObject;
+		Hide(lastScrew.Hand_R, lastScrew.Button_R_Button, lastScrewIn.Stars, lastScrewIn.Character, lastScrewIn.CharacterEnd);
 
 		// A screw can't go back in before the four are out: the screwdriver returns home.
-		Drag(driver.gameObject, in1.transform.position);
+		Drag(driver.gameObject, screwIn1.transform.position);
 		Engine.Run(2f);
-		Assert.True(in1.GetComponent<PolygonCollider2D>().enabled);
+		Assert.True(screwIn1.GetComponent<PolygonCollider2D>().enabled);
 		Assert.Equal(Home, driver.transform.position);
 
-		foreach (MonoBehaviour bolt in new MonoBehaviour[] { out1, out2, out3 })
+		foreach (MonoBehaviour bolt in new MonoBehaviour[] { screwOut1, screwOut2, screwOut3 })
 		{
 			Drag(driver.gameObject, bolt.transform.position);
 			Engine.Run(1.6f);
@@ -154,13 +154,13 @@ public class ElectricianTests : EngineTest
 			Assert.True(driver.gameObject.activeSelf);
 			Assert.Equal(bolt.transform.position, driver.transform.position);
 		}
-		Drag(driver.gameObject, last.transform.position);
+		Drag(driver.gameObject, lastScrew.transform.position);
 		Engine.Run(3.6f);
 		Assert.False(driver.gameObject.activeSelf);
-		Assert.True(last.Hand_R.activeSelf);
-		Assert.True(last.Button_R_Button.activeSelf);
-		Assert.False(last.ScrewCover1.activeSelf);
-		Assert.True(lastIn.enabled);
+		Assert.True(lastScrew.Hand_R.activeSelf);
+		Assert.True(lastScrew.Button_R_Button.activeSelf);
+		Assert.False(lastScrew.ScrewCover1.activeSelf);
+		Assert.True(lastScrewIn.enabled);
 
 		// The bulbs are changed; the second bulb brings the screwdriver back.
 		car.Bulb_1();
@@ -168,22 +168,22 @@ public class ElectricianTests : EngineTest
 		Assert.True(driver.gameObject.activeSelf);
 		Assert.Equal(Home, driver.transform.position);
 
-		foreach (MonoBehaviour bolt in new MonoBehaviour[] { in1, in2, in3 })
+		foreach (MonoBehaviour bolt in new MonoBehaviour[] { screwIn1, screwIn2, screwIn3 })
 		{
 			Drag(driver.gameObject, bolt.transform.position);
 			Engine.Run(1.6f);
 			Assert.False(bolt.GetComponent<PolygonCollider2D>().enabled);
 			Assert.True(driver.gameObject.activeSelf);
 		}
-		Drag(driver.gameObject, last.transform.position);
+		Drag(driver.gameObject, lastScrew.transform.position);
 		Engine.Run(1.6f);
 		Assert.False(driver.gameObject.activeSelf);
-		Assert.True(lastIn.Stars.activeSelf);
-		Assert.True(lastIn.Character.activeSelf);
-		Assert.True(lastIn.CharacterEnd.activeSelf);
-		Assert.False(lastIn.ShowObjects.activeSelf);
-		Assert.False(lastIn.Score.activeSelf);
-		Assert.False(lastIn.MenuButton.activeSelf);
+		Assert.True(lastScrewIn.Stars.activeSelf);
+		Assert.True(lastScrewIn.Character.activeSelf);
+		Assert.True(lastScrewIn.CharacterEnd.activeSelf);
+		Assert.False(lastScrewIn.ShowObjects.activeSelf);
+		Assert.False(lastScrewIn.Score.activeSelf);
+		Assert.False(lastScrewIn.MenuButton.activeSelf);
 		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
 	}
 
