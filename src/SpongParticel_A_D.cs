@@ -20,6 +20,8 @@ public class SpongParticel_A_D : MonoBehaviour {
 
 	private void OnTriggerStay2D(Collider2D col){
 		if (col.gameObject.tag == "Sponge") {
+			// Each frame a sponge rubs here adds one; at 73 Update lets the sponge stage finish.
+			PlayerPrefs.SetInt ("SpongCounter", PlayerPrefs.GetInt ("SpongCounter") + 1);
 			Particle [0].SetActive (true);
 			Particle [1].SetActive (true);
 			Particle [2].SetActive (true);
