@@ -29,6 +29,7 @@ namespace UnityEngine
 		static readonly Dictionary<(Collider2D, Collider2D), bool> triggerPairs = new Dictionary<(Collider2D, Collider2D), bool>();
 		static readonly Dictionary<(Collider, Collider), bool> triggerPairs3D = new Dictionary<(Collider, Collider), bool>();
 		static GameObject hovered, pressed;
+		static int frameCount;
 
 		/// <summary>What the scripts sent to the services and the platform, for the host to read.</summary>
 		public static readonly List<string> Log = new List<string>();
@@ -125,6 +126,7 @@ namespace UnityEngine
 		public static void Frame(float step = 0.02f)
 		{
 			RunSceneOps();
+			frameCount++;
 			Time.unscaledDeltaTime = step;
 			Time.deltaTime = step * Time.timeScale;
 			Time.time += Time.deltaTime;
@@ -236,6 +238,7 @@ namespace UnityEngine
 				object y = c.stack.Peek().Current;
 				if (y is IEnumerator nested) { c.stack.Push(nested); continue; }
 				c.resumeAt = y is WaitForSeconds w ? Time.time + w.seconds : Time.time;
+				c.steppedFrame = frameCount;
 				return;
 			}
 		}
@@ -245,7 +248,8 @@ namespace UnityEngine
 			foreach (Coroutine c in coroutines.ToList())
 			{
 				if (c.owner.destroyed || !c.owner.gameObject.activeInHierarchy) { coroutines.Remove(c); continue; }
-				if (c.resumeAt > Time.time) continue;
+				// A coroutine that yielded this frame resumes on the next one at the soonest.
+				if (c.resumeAt > Time.time || c.steppedFrame == frameCount) continue;
 				Step(c);
 				if (c.stack.Count == 0) coroutines.Remove(c);
 			}

@@ -214,6 +214,7 @@ namespace UnityEngine
 		internal MonoBehaviour owner;
 		internal Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal float resumeAt;
+		internal int steppedFrame;
 	}
 
 	public sealed class WaitForSeconds
