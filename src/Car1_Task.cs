@@ -15,7 +15,7 @@ public class Car1_Task : MonoBehaviour
 	public static bool Back_Key_Functionality = false;
 	public GameObject Canvas,BG_Particle;
 	public AudioClip Click;
-	public GameObject LifterTransform,ScrewTransform;
+	public GameObject LifterTransform,ScrewTransform,InflatorTransform;
 	public GameObject Menu_Pannel,Click_Sound;
 	/// <summary>
 	/// Back-key pause state: 0 means running and 1 means paused. The menu buttons reset it to 0.
@@ -50,6 +50,7 @@ public class Car1_Task : MonoBehaviour
 				// Input still arrives while timeScale is 0, so the drag scripts are turned off.
 				LifterTransform.GetComponent<DragTransform>().enabled = false;
 				ScrewTransform.GetComponent<ElectricalScrewTransform>().enabled = false;
+				InflatorTransform.GetComponent<CarInflatorTransform>().enabled = false;
 				Click_Sound.GetComponent<ClickSound>().enabled = false;
 
 				count++;
@@ -69,6 +70,7 @@ public class Car1_Task : MonoBehaviour
 
 				LifterTransform.GetComponent<DragTransform>().enabled = true;
 				ScrewTransform.GetComponent<ElectricalScrewTransform>().enabled = true;
+				InflatorTransform.GetComponent<CarInflatorTransform>().enabled = true;
 				Click_Sound.GetComponent<ClickSound>().enabled = true;
 
 				Menu_Pannel.SetActive(false);
@@ -101,6 +103,7 @@ public class Car1_Task : MonoBehaviour
 
 		LifterTransform.GetComponent<DragTransform>().enabled = false;
 		ScrewTransform.GetComponent<ElectricalScrewTransform>().enabled = false;
+		InflatorTransform.GetComponent<CarInflatorTransform>().enabled = false;
 		Click_Sound.GetComponent<ClickSound>().enabled = false;
 	}
 
@@ -120,6 +123,7 @@ public class Car1_Task : MonoBehaviour
 
 		LifterTransform.GetComponent<DragTransform>().enabled = true;
 		ScrewTransform.GetComponent<ElectricalScrewTransform>().enabled = true;
+		InflatorTransform.GetComponent<CarInflatorTransform>().enabled = true;
 		Click_Sound.GetComponent<ClickSound>().enabled = true;
 
 		Menu_Pannel.SetActive(false);

@@ -81,7 +81,7 @@ public partial class CustomerTests : EngineTest
 		MainCamera();
 		Car1_Task task = Place<Car1_Task>("Car1_Task");
 		DragTransform lifter = Tool<DragTransform>(task.LifterTransform, -2, 0);
-		Behaviour[] tools = { lifter, Tool<ElectricalScrewTransform>(task.ScrewTransform, 2, 0), Tool<ClickSound>(task.Click_Sound) };
+		Behaviour[] tools = { lifter, Tool<ElectricalScrewTransform>(task.ScrewTransform, 2, 0), Tool<CarInflatorTransform>(task.InflatorTransform, 4, 0), Tool<ClickSound>(task.Click_Sound) };
 		task.Menu_Pannel.SetActive(false);
 		Engine.Run(0.1f);
 
