@@ -52,7 +52,7 @@ namespace UnityEngine
 			Log.Clear(); OpenedURLs.Clear(); QuitCalled = false; ClipsPlayed.Clear();
 			PlayerPrefs.DeleteAll();
 			Time.timeScale = 1f; Time.time = 0f; Time.deltaTime = 0f; Time.unscaledDeltaTime = 0f;
-			Input.held.Clear(); Input.down.Clear(); Input.up.Clear();
+			Input.down.Clear();
 			Input.mouseHeld = Input.mouseDown = Input.mouseUp = false; Input.mousePosition = Vector3.zero;
 			Screen.width = 1280; Screen.height = 720;
 			AudioListener.volume = 1f; AudioListener.pause = false;
@@ -141,7 +141,7 @@ namespace UnityEngine
 
 			foreach (var d in toDestroy.ToList())
 				if (d.due <= Time.time) { toDestroy.Remove(d); DestroyNow(d.obj); }
-			Input.down.Clear(); Input.up.Clear();
+			Input.down.Clear();
 			Input.mouseDown = Input.mouseUp = false;
 		}
 

@@ -3,10 +3,7 @@
 // builder the host registered under the scene's name; an additive load keeps them.
 namespace UnityEngine
 {
-	public class AsyncOperation
-	{
-		public bool isDone { get; internal set; }
-	}
+	public class AsyncOperation { }
 }
 
 namespace UnityEngine.SceneManagement
@@ -26,16 +23,14 @@ namespace UnityEngine.SceneManagement
 
 		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode = LoadSceneMode.Single)
 		{
-			AsyncOperation op = new AsyncOperation();
-			Engine.QueueSceneOp(() => { Engine.Build(sceneName, mode == LoadSceneMode.Additive); op.isDone = true; });
-			return op;
+			Engine.QueueSceneOp(() => Engine.Build(sceneName, mode == LoadSceneMode.Additive));
+			return new AsyncOperation();
 		}
 
 		public static AsyncOperation UnloadSceneAsync(string sceneName)
 		{
-			AsyncOperation op = new AsyncOperation();
-			Engine.QueueSceneOp(() => { Engine.Unload(sceneName); op.isDone = true; });
-			return op;
+			Engine.QueueSceneOp(() => Engine.Unload(sceneName));
+			return new AsyncOperation();
 		}
 	}
 }
