@@ -184,9 +184,10 @@ namespace UnityEngine
 
 		static void LogException(Exception e) { Log.Add("Exception: " + e); Console.Error.WriteLine(e); }
 
+		// As Unity's messages, none reaches an inactive object.
 		static void SendToObject(GameObject go, string message, object arg = null)
 		{
-			if (go.destroyed) return;
+			if (go.destroyed || !go.activeInHierarchy) return;
 			foreach (Component c in go.components.ToList())
 				if (c is MonoBehaviour b) Send(b, message, arg);
 		}
