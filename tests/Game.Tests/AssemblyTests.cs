@@ -55,7 +55,7 @@ public class AssemblyTests : EngineTest
 		Assert.False(lastPoint.EndCharacter.activeSelf);
 		Engine.Run(1.1f);
 		Assert.True(lastPoint.EndCharacter.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -87,7 +87,7 @@ public class AssemblyTests : EngineTest
 		Assert.False(part.enabled);
 		Assert.True(point.GetComponent<SpriteRenderer>().enabled);
 		Assert.True(point.Frame_Transform2.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -120,7 +120,7 @@ public class AssemblyTests : EngineTest
 		Engine.MouseTo(new Vector3(2, 3, 0));
 		Engine.Frame();
 		Assert.Equal(new Vector3(2, 3, 0), held.transform.position);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -138,12 +138,12 @@ public class AssemblyTests : EngineTest
 		Engine.Run(0.2f);
 		CarAssemblyTasks reloaded = GameObject.Find("CarAssemblyTasks").GetComponent<CarAssemblyTasks>();
 		Assert.NotSame(tasks, reloaded);
-		Assert.Equal(new[] { 0, 1, 0, 0, 0, 0 }, Keys("L_Task"));
-		Assert.Equal(new[] { 0, 1, 0, 0, 0, 0 }, Keys("R_Task"));
+		Assert.Equal(Only(1), Keys("L_Task"));
+		Assert.Equal(Only(1), Keys("R_Task"));
 		Assert.Equal(1, PlayerPrefs.GetInt("StartAssembleProcess"));
 		Assert.Equal("2/6", reloaded.Count_Tasks.text);
-		Assert.Equal(new[] { false, true, false, false, false, false }, System.Array.ConvertAll(reloaded.CarFrame, s => s.activeSelf));
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		Assert.Equal(new[] { 1 }, Shown(reloaded.CarFrame));
+		AssertClean();
 	}
 
 	[Fact]
@@ -163,7 +163,7 @@ public class AssemblyTests : EngineTest
 		Assert.True(reloaded.CarFrame[0].activeSelf);
 		Assert.False(CharacterPlayScript.CheckCompleteFirst);
 		Assert.False(CarAssemblyTasks.Restart_Game);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	/// <summary>A frame part: tagged Frame_Parts, a unit box collider, its drag script.</summary>
@@ -190,25 +190,11 @@ public class AssemblyTests : EngineTest
 		Engine.AddScene("CarAssembly", () =>
 		{
 			CarAssemblyTasks tasks = Place<CarAssemblyTasks>("CarAssemblyTasks");
-			tasks.CarFrame = new GameObject[6];
-			for (int i = 0; i < 6; i++)
-			{
-				tasks.CarFrame[i] = new GameObject("CarFrame_Step" + (i + 1));
-				tasks.CarFrame[i].SetActive(false);
-			}
-			tasks.CarAssembleProcess.SetActive(false);
-			tasks.Start_BG.SetActive(false);
-			tasks.Loading.SetActive(false);
+			tasks.CarFrame = Six("CarFrame_Step", false);
+			Hide(tasks.CarAssembleProcess, tasks.Start_BG, tasks.Loading);
 		});
 		Engine.LoadScene("CarAssembly");
 		Engine.Frame();
 		return GameObject.Find("CarAssemblyTasks").GetComponent<CarAssemblyTasks>();
-	}
-
-	static int[] Keys(string prefix)
-	{
-		int[] values = new int[6];
-		for (int i = 0; i < 6; i++) values[i] = PlayerPrefs.GetInt(prefix + (i + 1));
-		return values;
 	}
 }

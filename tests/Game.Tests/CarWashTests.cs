@@ -15,23 +15,6 @@ public class CarWashTests : EngineTest
 		public Towel_Timer TowelTimer;
 	}
 
-	/// <summary>Six objects with a stopped Animator and a SpriteRenderer, as a scene gives a script's arrays.</summary>
-	static GameObject[] Six(string name)
-	{
-		GameObject[] objects = Enumerable.Range(1, 6).Select(i => new GameObject(name + i)).ToArray();
-		foreach (GameObject o in objects)
-		{
-			o.AddComponent<Animator>().enabled = false;
-			o.AddComponent<SpriteRenderer>();
-		}
-		return objects;
-	}
-
-	static bool[] Shown(GameObject[] objects)
-	{
-		return objects.Select(o => o.activeSelf).ToArray();
-	}
-
 	/// <summary>A tool the player drags: tagged, a box under the mouse at the spot it snaps back to, hidden until chosen.</summary>
 	static GameObject Tool<T>(string tag, float x, float y) where T : MonoBehaviour
 	{
@@ -47,8 +30,7 @@ public class CarWashTests : EngineTest
 	{
 		MainCamera();
 		Car_4Tasks wash = Place<Car_4Tasks>("Car_4Tasks");
-		foreach (GameObject later in new[] { wash.SpongPannel, wash.Big_SpongPannel, wash.Dryer_Pannel, wash.TowelPannel, wash.Water_Shower_Button })
-			later.SetActive(false);
+		Hide(wash.SpongPannel, wash.Big_SpongPannel, wash.Dryer_Pannel, wash.TowelPannel, wash.Water_Shower_Button);
 		wash.FlushTransform = Tool<DragTransform2>("Flush", 8.16f, -4.3f);
 		DragTransform2 flush = wash.FlushTransform.GetComponent<DragTransform2>();
 		flush.FlushTransform = wash.FlushTransform;
@@ -59,8 +41,8 @@ public class CarWashTests : EngineTest
 		sponge.SpongBig_Pannel_S = wash.Big_SpongPannel;
 		wash.DryerTransform = Tool<DragTransform>("Dryer", 7.391f, -3.74f);
 		wash.TowelTransform = Tool<DragTransform4>("Towel", 7.391f, -3.74f);
-		wash.TowelTransform.GetComponent<DragTransform4>().Tower_U = Six("Tower_U");
-		wash.TowelTransform.GetComponent<DragTransform4>().Tower_D = Six("Tower_D");
+		wash.TowelTransform.GetComponent<DragTransform4>().Tower_U = Six<SpriteRenderer>("Tower_U");
+		wash.TowelTransform.GetComponent<DragTransform4>().Tower_D = Six<SpriteRenderer>("Tower_D");
 
 		SpongParticel_A_D car = Place<SpongParticel_A_D>("Car");
 		car.transform.localScale = new Vector3(6, 2, 1);
@@ -87,8 +69,7 @@ public class CarWashTests : EngineTest
 		dryerEnter.Dryer_Timer = dryTimer.gameObject;
 		Towel_Timer towelTimer = Place<Towel_Timer>("Towel_Timer");
 		towelTimer.enabled = false;
-		foreach (GameObject end in new[] { towelTimer.Stars, towelTimer.Characters, towelTimer.End_Characters })
-			end.SetActive(false);
+		Hide(towelTimer.Stars, towelTimer.Characters, towelTimer.End_Characters);
 		towelTimer.Towel_Transform = wash.TowelTransform;
 		towerEnter.Towel_Timer = towelTimer.gameObject;
 		Engine.Frame();
@@ -125,7 +106,7 @@ public class CarWashTests : EngineTest
 		flushes.Flush = Six("Flush");
 		scene.Wash.Flush3();
 		Engine.Run(1.6f);
-		Assert.Equal(new[] { false, false, true, false, false, false }, Shown(flushes.Flush));
+		Assert.Equal(new[] { 2 }, Shown(flushes.Flush));
 		Assert.False(scene.Wash.FlushPannel.activeSelf);
 		GameObject flush = scene.Wash.FlushTransform;
 		Assert.True(flush.activeSelf);
@@ -149,7 +130,7 @@ public class CarWashTests : EngineTest
 		Engine.Run(0.2f);
 		Assert.True(scene.Wash.SpongPannel.activeSelf);
 		Assert.False(flush.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -165,7 +146,7 @@ public class CarWashTests : EngineTest
 		sponges.Sponge = Six("Sponge");
 		scene.Wash.Sponge2();
 		Engine.Frame();
-		Assert.Equal(new[] { false, true, false, false, false, false }, Shown(sponges.Sponge));
+		Assert.Equal(new[] { 1 }, Shown(sponges.Sponge));
 		Assert.True(scene.Wash.SpongActive_Bubbles.activeSelf);
 		Engine.Run(2.1f);
 		Assert.False(Sponge_PlayerPrefs.SpongeCheck);
@@ -189,7 +170,7 @@ public class CarWashTests : EngineTest
 		Engine.Run(1.1f);
 		Assert.True(scene.Wash.Big_SpongPannel.activeSelf);
 		Assert.False(sponge.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -197,17 +178,18 @@ public class CarWashTests : EngineTest
 	{
 		Scene scene = Build();
 		Car_4Tasks wash = scene.Wash;
-		wash.Big_Sponge_Anim = Six("Big_Sponge_Anim");
+		wash.Big_Sponge_Anim = Six<Animator>("Big_Sponge_Anim");
 		wash.Big_Sponge_Script = Enumerable.Range(1, 6).Select(i => Place<OnOff_Timer>("Big_Sponge_Script" + i).gameObject).ToArray();
 		foreach (GameObject o in wash.Big_Sponge_Script) o.GetComponent<OnOff_Timer>().enabled = false;
-		wash.Water_Pump_Anim = Six("Water_Pump_Anim");
+		wash.Water_Pump_Anim = Six<Animator>("Water_Pump_Anim");
+		foreach (GameObject o in wash.Big_Sponge_Anim.Concat(wash.Water_Pump_Anim)) o.GetComponent<Animator>().enabled = false;
 		Sponge_Big_PlayerPrefs bigSponges = Place<Sponge_Big_PlayerPrefs>("BigSponges");
 		bigSponges.Sponge_Big = Six("Sponge_Big");
 		wash.Big_SpongPannel.SetActive(true);
 
 		wash.Sponge_Big4();
 		Engine.Run(1.6f);
-		Assert.Equal(new[] { false, false, false, true, false, false }, Shown(bigSponges.Sponge_Big));
+		Assert.Equal(new[] { 3 }, Shown(bigSponges.Sponge_Big));
 		Assert.False(wash.Big_SpongPannel.activeSelf);
 		Assert.True(wash.Big_Sponge_Hand.activeSelf && wash.Big_Sponge_Press.activeSelf);
 
@@ -228,7 +210,7 @@ public class CarWashTests : EngineTest
 		Assert.True(wash.Dryer_Pannel.activeSelf);
 		Assert.True(wash.Clickable.activeSelf);
 		Assert.True(wash.Show_Object_Pannel.GetComponent<Animation>().IsPlaying("C3_5Anim"));
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -266,7 +248,7 @@ public class CarWashTests : EngineTest
 		scene.Wash.Towel1();
 		Engine.Run(1.6f);
 		Assert.False(scene.Wash.TowelPannel.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -291,6 +273,6 @@ public class CarWashTests : EngineTest
 		Assert.True(timer.Stars.activeSelf && timer.Characters.activeSelf && timer.End_Characters.activeSelf);
 		Assert.False(timer.Score.activeSelf || timer.MainButton.activeSelf || timer.CarDryLayer.activeSelf);
 		Assert.False(towel.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 }

@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -39,35 +38,20 @@ public class ChassisTests : EngineTest
 		}
 	}
 
-	static void Hide(params GameObject[] objects) { foreach (GameObject go in objects) go.SetActive(false); }
-
-	static GameObject[] Set(string name)
-	{
-		GameObject[] set = Enumerable.Range(1, 6).Select(i => new GameObject(name + i)).ToArray();
-		Hide(set);
-		return set;
-	}
-
-	static bool[] Only(int index) { return Enumerable.Range(0, 6).Select(i => i == index).ToArray(); }
-	static bool[] Keys(string family) { return Enumerable.Range(1, 6).Select(i => PlayerPrefs.GetInt(family + i) == 1).ToArray(); }
-	static bool[] Shown(GameObject[] set) { return set.Select(g => g.activeSelf).ToArray(); }
-
-	static void RanClean() { Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception")); }
-
 	[Fact]
 	public void J20_ToolsPickedAreSavedAndShown()
 	{
 		Car_3Tasks car = Place<Car_3Tasks>("Car_3Tasks");
 		SprayPlayerPref sprays = Place<SprayPlayerPref>("Sprays");
-		sprays.Spray = Set("Spray");
+		sprays.Spray = Six("Spray", false);
 		WrenchPlayerPref wrenches = Place<WrenchPlayerPref>("Wrenches");
-		wrenches.Wrench = Set("Wrench");
+		wrenches.Wrench = Six("Wrench", false);
 		WeldingPlayerpref welds = Place<WeldingPlayerpref>("Welds");
-		welds.Weld = Set("Weld");
+		welds.Weld = Six("Weld", false);
 		HammerPlayerpref hammers = Place<HammerPlayerpref>("Hammers");
-		hammers.Hammer = Set("Hammer");
+		hammers.Hammer = Six("Hammer", false);
 		BrushPlayerpref brushes = Place<BrushPlayerpref>("Brushes");
-		brushes.Brush = Set("Brush");
+		brushes.Brush = Six("Brush", false);
 		Hide(car.SprayTransform, car.SprayLevel, car.BrushTransform, car.BrushArrow1);
 		car.SprayBarMove.fillAmount = 0.2f; // the last can was used up
 
@@ -81,15 +65,15 @@ public class ChassisTests : EngineTest
 		car.Brush6();
 		Engine.Run(1.6f);
 		Assert.Equal(Only(2), Keys("Spray"));
-		Assert.Equal(Only(2), Shown(sprays.Spray));
+		Assert.Equal(new[] { 2 }, Shown(sprays.Spray));
 		Assert.Equal(Only(4), Keys("Wrench"));
-		Assert.Equal(Only(4), Shown(wrenches.Wrench));
+		Assert.Equal(new[] { 4 }, Shown(wrenches.Wrench));
 		Assert.Equal(Only(1), Keys("Weld"));
-		Assert.Equal(Only(1), Shown(welds.Weld));
+		Assert.Equal(new[] { 1 }, Shown(welds.Weld));
 		Assert.Equal(Only(3), Keys("Hammer"));
-		Assert.Equal(Only(3), Shown(hammers.Hammer));
+		Assert.Equal(new[] { 3 }, Shown(hammers.Hammer));
 		Assert.Equal(Only(5), Keys("Brush"));
-		Assert.Equal(Only(5), Shown(brushes.Brush));
+		Assert.Equal(new[] { 5 }, Shown(brushes.Brush));
 		Assert.True(car.BrushTransform.activeSelf);
 		Assert.True(car.BrushArrow1.activeSelf);
 		Assert.False(car.Arrow1.activeSelf);
@@ -104,7 +88,7 @@ public class ChassisTests : EngineTest
 		Assert.True(car.Clickable.activeSelf);
 		Assert.False(car.SprayTransform.activeSelf);
 		Assert.False(car.SprayLevel.activeSelf);
-		RanClean();
+		AssertClean();
 	}
 
 	[Fact]
@@ -130,7 +114,7 @@ public class ChassisTests : EngineTest
 		Assert.True(spot4.Wrench_Pannel.activeSelf);
 		Assert.True(spot4.W.activeSelf);
 		Assert.False(spot4.GrayPannel_RustWrench.activeSelf);
-		RanClean();
+		AssertClean();
 	}
 
 	[Fact]
@@ -154,7 +138,7 @@ public class ChassisTests : EngineTest
 		Assert.False(wrench.gameObject.activeSelf);
 		Assert.True(last.Weld_Pannel.activeSelf);
 		Assert.False(last.GrayPannel_WeldWrench.activeSelf);
-		RanClean();
+		AssertClean();
 	}
 
 	[Fact]
@@ -179,7 +163,7 @@ public class ChassisTests : EngineTest
 		Assert.True(last.Rust_Ragmar_Weld1.GetComponent<BoxCollider2D>().enabled);
 		Assert.True(last.RustArrowF.activeSelf);
 		Assert.False(last.GrayPannel_Ragmar.activeSelf);
-		RanClean();
+		AssertClean();
 	}
 
 	[Fact]
@@ -218,7 +202,7 @@ public class ChassisTests : EngineTest
 		Assert.False(last.Rust_Ragmar.activeSelf);
 		Assert.False(last.GrayPannel_Hammer.activeSelf);
 		Assert.True(last.NonClickable.activeSelf);
-		RanClean();
+		AssertClean();
 	}
 
 	[Fact]
@@ -236,7 +220,7 @@ public class ChassisTests : EngineTest
 		Assert.False(hammer.gameObject.activeSelf);
 		Assert.True(dent.Brush_Pannel.activeSelf);
 		Assert.False(dent.GrayPannel_Brush.activeSelf);
-		RanClean();
+		AssertClean();
 	}
 
 	[Fact]
@@ -264,6 +248,6 @@ public class ChassisTests : EngineTest
 		Assert.False(last.Score.activeSelf);
 		Assert.False(last.Mainmenu.activeSelf);
 		Assert.False(last.BW.activeSelf);
-		RanClean();
+		AssertClean();
 	}
 }

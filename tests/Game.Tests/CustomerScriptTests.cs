@@ -11,9 +11,8 @@ public partial class CustomerTests
 		CustomerScript customer = Rig<CustomerScript>(characters);
 		Rig<Character_Anim>(customer.CharacterScript);
 		customer.TaskToPerform = taskToPerform;
-		foreach (GameObject hidden in new[] { taskToPerform, customer.TaskToPerform5, customer.Dialogs[0], customer.OwnerDialogs[0],
-			customer.Show_Objects, customer.TS_Car, customer.Lifter_Transform, customer.MenuButton, customer.Score, customer.BG2 })
-			hidden.SetActive(false);
+		Hide(taskToPerform, customer.TaskToPerform5, customer.Dialogs[0], customer.OwnerDialogs[0],
+			customer.Show_Objects, customer.TS_Car, customer.Lifter_Transform, customer.MenuButton, customer.Score, customer.BG2);
 		return customer;
 	}
 
@@ -52,7 +51,7 @@ public partial class CustomerTests
 			o => Assert.True(o.activeSelf));
 		Assert.False(customer.BG1.activeSelf);
 		Assert.False(customer.BW.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -67,7 +66,7 @@ public partial class CustomerTests
 		Assert.False(customer.Dialogs[0].activeSelf);
 		Assert.False(customer.OwnerDialogs[0].activeSelf);
 		Assert.True(customer.TaskToPerform.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -81,6 +80,6 @@ public partial class CustomerTests
 		Assert.True(customer.TaskToPerform5.activeSelf);
 		Assert.True(customer.Customer[3].GetComponent<Animation>().IsPlaying("idle1"));
 		Assert.False(customer.Customer[0].GetComponent<Animation>().isPlaying);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 }

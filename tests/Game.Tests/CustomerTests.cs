@@ -12,12 +12,7 @@ public partial class CustomerTests : EngineTest
 	{
 		MonoBehaviour b = Engine.Blanks((MonoBehaviour)(on ?? new GameObject(script.Name)).AddComponent(script));
 		foreach (FieldInfo f in script.GetFields().Where(f => f.FieldType == typeof(GameObject[])))
-			f.SetValue(b, Enumerable.Range(0, 12).Select(i =>
-			{
-				GameObject go = new GameObject(f.Name + i);
-				go.AddComponent<Animation>();
-				return go;
-			}).ToArray());
+			f.SetValue(b, Animated(f.Name, 12));
 		return b;
 	}
 
@@ -39,7 +34,7 @@ public partial class CustomerTests : EngineTest
 		Select_Level select = Place<Select_Level>("Select_Level");
 		GameObject[] starts = Enumerable.Range(1, 7)
 			.Select(n => (GameObject)typeof(Select_Level).GetField("Level" + n + "_Start").GetValue(select)).ToArray();
-		foreach (GameObject start in starts) start.SetActive(false);
+		Hide(starts);
 		Rig(clip);
 
 		Engine.Run(10f);
@@ -51,13 +46,13 @@ public partial class CustomerTests : EngineTest
 		Assert.Equal(0, PlayerPrefs.GetInt("Splash"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Main"));
 		Assert.True(levels.LevelScene_Pannel.activeSelf);
-		Assert.Equal(Enumerable.Range(1, 7).Select(n => n == level), starts.Select(s => s.activeSelf));
+		Assert.Equal(new[] { level - 1 }, Shown(starts));
 		Assert.Equal(1f, Time.timeScale);
 		// Started once: the flag is cleared, so a later frame leaves the start as the panel set it.
 		starts[level - 1].SetActive(false);
 		Engine.Frame();
 		Assert.False(starts[level - 1].activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	/// <summary>A drag tool's script on the holder the pause controller names, standing at a point.</summary>
@@ -103,7 +98,7 @@ public partial class CustomerTests : EngineTest
 		AssertPaused(false, task.Menu_Pannel, task.Canvas, tools);
 		Drag(lifter.gameObject, new Vector3(-2, 3, 0));
 		Assert.Equal(3f, lifter.transform.position.y, 2);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -125,6 +120,6 @@ public partial class CustomerTests : EngineTest
 		Press(KeyCode.Escape);
 		AssertPaused(false, task.Menu_Pannel, task.Canvas, tools);
 		Assert.Empty(Engine.ClipsPlayed);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 }

@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -42,17 +41,17 @@ public class DentingTests : EngineTest
 		d.Brush = Tool<BrushTransform2>("Brush2");
 		d.Weld = Tool<WeldTransform2>("Weld2");
 		d.Towel = Tool<DragTransform4>("Towel");
-		d.Towel.Tower_U = Choices("Tower_U");
-		d.Towel.Tower_D = Choices("Tower_D");
+		d.Towel.Tower_U = Six<SpriteRenderer>("Tower_U");
+		d.Towel.Tower_D = Six<SpriteRenderer>("Tower_D");
 		tasks.HammerTransform = d.Hammer.gameObject;
 		tasks.BrushTransform = d.Brush.gameObject;
 		tasks.WeldTransform = d.Weld.gameObject;
 		tasks.TowelTransform = d.Towel.gameObject;
 		Hide(tasks.BrushPannel, tasks.WeldPannel, tasks.TowelPannel, tasks.BrushArrow1, tasks.WeldArrow1, tasks.HammerArrow1);
-		d.Hammers = Place<S_HammerPlayerPrefs>("S_HammerPlayerPrefs").Hammer = Choices("Hammer");
-		d.Brushes = Place<S_BrushPlayerPrefs>("S_BrushPlayerPrefs").Brush = Choices("Brush");
-		d.Welds = Place<S_WeldPlayerPrefs>("S_WeldPlayerPrefs").Weld = Choices("Weld");
-		d.Towels = Place<S_TowerPlayerPrefs>("S_TowerPlayerPrefs").Towel = Choices("Towel");
+		d.Hammers = Place<S_HammerPlayerPrefs>("S_HammerPlayerPrefs").Hammer = Six("Hammer");
+		d.Brushes = Place<S_BrushPlayerPrefs>("S_BrushPlayerPrefs").Brush = Six("Brush");
+		d.Welds = Place<S_WeldPlayerPrefs>("S_WeldPlayerPrefs").Weld = Six("Weld");
+		d.Towels = Place<S_TowerPlayerPrefs>("S_TowerPlayerPrefs").Towel = Six("Towel");
 
 		d.HoleFinal = Spot<S_Hole_F>(Points[2], false);
 		d.Hole2 = Spot<S_Hole2>(Points[1], false);
@@ -124,26 +123,6 @@ public class DentingTests : EngineTest
 		return spot;
 	}
 
-	static GameObject[] Choices(string name)
-	{
-		return Enumerable.Range(1, 6).Select(i => new GameObject(name + i).AddComponent<SpriteRenderer>().gameObject).ToArray();
-	}
-
-	static void Hide(params GameObject[] objects)
-	{
-		foreach (GameObject o in objects) o.SetActive(false);
-	}
-
-	static int[] Keys(string family)
-	{
-		return Enumerable.Range(1, 6).Select(i => PlayerPrefs.GetInt(family + i)).ToArray();
-	}
-
-	static int[] Shown(GameObject[] choices)
-	{
-		return Enumerable.Range(0, choices.Length).Where(i => choices[i].activeSelf).ToArray();
-	}
-
 	[Fact]
 	public void J22_HammerBrushWeldAndTowelEachOpenTheNextToTheLevelEnd()
 	{
@@ -152,7 +131,7 @@ public class DentingTests : EngineTest
 
 		d.Tasks.Hammer3();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 0, 1, 0, 0, 0 }, Keys("S_Hammer"));
+		Assert.Equal(Only(2), Keys("S_Hammer"));
 		Assert.Equal(new[] { 2 }, Shown(d.Hammers));
 		Assert.True(d.Tasks.HammerArrow1.activeSelf);
 		Engine.Run(1.5f);
@@ -181,7 +160,7 @@ public class DentingTests : EngineTest
 
 		d.Tasks.Brush2();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 1, 0, 0, 0, 0 }, Keys("S_Brush"));
+		Assert.Equal(Only(1), Keys("S_Brush"));
 		Assert.Equal(new[] { 1 }, Shown(d.Brushes));
 		Engine.Run(1.5f);
 		Assert.False(d.Tasks.BrushPannel.activeSelf);
@@ -199,7 +178,7 @@ public class DentingTests : EngineTest
 
 		d.Tasks.Weld5();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 0, 0, 0, 1, 0 }, Keys("S_Weld"));
+		Assert.Equal(Only(4), Keys("S_Weld"));
 		Assert.Equal(new[] { 4 }, Shown(d.Welds));
 		Engine.Run(1.5f);
 		Assert.False(d.Tasks.WeldPannel.activeSelf);
@@ -218,7 +197,7 @@ public class DentingTests : EngineTest
 
 		d.Tasks.Towel4();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 0, 0, 1, 0, 0 }, Keys("S_Towel"));
+		Assert.Equal(Only(3), Keys("S_Towel"));
 		Assert.Equal(new[] { 3 }, Shown(d.Towels));
 		Engine.Run(1.5f);
 		Assert.False(d.Tasks.TowelPannel.activeSelf);
@@ -226,7 +205,7 @@ public class DentingTests : EngineTest
 		Assert.True(d.Timer.Stars.activeSelf);
 		Assert.True(d.Timer.End_Characters.activeSelf);
 		Assert.False(d.Towel.gameObject.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -263,7 +242,7 @@ public class DentingTests : EngineTest
 		d.Tasks.Hammer6();
 		Engine.Frame();
 		Assert.Equal(new[] { 5 }, Shown(d.Hammers));
-		Assert.Equal(new[] { 0, 0, 0, 0, 0, 1 }, Keys("S_Hammer"));
+		Assert.Equal(Only(5), Keys("S_Hammer"));
 		Engine.Run(1.5f);
 		Assert.True(d.Hammer.gameObject.activeSelf);
 		Assert.False(d.Tasks.HammerPannel.activeSelf);

@@ -1,21 +1,9 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 /// <summary>The chosen-item displays (J14): the shared rule once, and the paint displays' reset flags.</summary>
 public class DisplayTests : EngineTest
 {
-	/// <summary>Six shown objects, as a display's choices stand in the scene.</summary>
-	static GameObject[] Six(string name)
-	{
-		return Enumerable.Range(1, 6).Select(i => new GameObject(name + i)).ToArray();
-	}
-
-	static int[] Active(GameObject[] objects)
-	{
-		return Enumerable.Range(0, objects.Length).Where(i => objects[i].activeSelf).ToArray();
-	}
-
 	[Fact]
 	public void J14_ADisplayShowsTheLowestChosenKeyWhileItsFlagIsUp()
 	{
@@ -24,11 +12,11 @@ public class DisplayTests : EngineTest
 		PlayerPrefs.SetInt("Hammer3", 1);
 		PlayerPrefs.SetInt("Hammer5", 1);
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 1, 2, 3, 4, 5 }, Active(display.Hammer));
+		Assert.Equal(new[] { 0, 1, 2, 3, 4, 5 }, Shown(display.Hammer));
 
 		HammerPlayerpref.HammerCheck = true;
 		Engine.Frame();
-		Assert.Equal(new[] { 2 }, Active(display.Hammer));
+		Assert.Equal(new[] { 2 }, Shown(display.Hammer));
 		Engine.Run(1.9f);
 		Assert.True(HammerPlayerpref.HammerCheck);
 		Engine.Run(0.2f);
@@ -36,10 +24,10 @@ public class DisplayTests : EngineTest
 
 		PlayerPrefs.SetInt("Hammer3", 0);
 		Engine.Frame();
-		Assert.Equal(new[] { 2 }, Active(display.Hammer));
+		Assert.Equal(new[] { 2 }, Shown(display.Hammer));
 		HammerPlayerpref.HammerCheck = true;
 		Engine.Frame();
-		Assert.Equal(new[] { 4 }, Active(display.Hammer));
+		Assert.Equal(new[] { 4 }, Shown(display.Hammer));
 	}
 
 	[Fact]
@@ -59,8 +47,8 @@ public class DisplayTests : EngineTest
 		Assert.False(CarPaintResetCode.Check_Select_Paint || CarPaintResetCode.Check_Select_Rims);
 		Assert.True(CarPaintResetCode.Check_Select_Glass && CarPaintResetCode.Check_Select_Stickers);
 		Assert.False(CarPaintResetCode.Check_Not_Glass || CarPaintResetCode.Check_Not_Stickers);
-		Assert.Equal(new[] { 1 }, Active(rims.Rims));
-		Assert.Equal(new[] { 0, 1, 0, 0, 0, 0 }, Enumerable.Range(1, 6).Select(i => PlayerPrefs.GetInt("D_Rims" + i)));
+		Assert.Equal(new[] { 1 }, Shown(rims.Rims));
+		Assert.Equal(Only(1), Keys("D_Rims"));
 		Engine.Run(2.1f);
 		Assert.False(Paint_PlayerPrefs.Paint_Check || GlassPlayerprefs.Glass_Check || RimsPlayerPrefs.Rims_Check || StickersPlayerPrefs.Stickers_Check);
 	}

@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -26,20 +25,6 @@ public class ElectricianTests : EngineTest
 		return spot;
 	}
 
-	/// <summary>A row of hidden objects, as the six choices of a panel.</summary>
-	static GameObject[] Set(string name, int count)
-	{
-		GameObject[] set = Enumerable.Range(1, count).Select(i => new GameObject(name + i)).ToArray();
-		Hide(set);
-		return set;
-	}
-
-	static bool[] Only(int index) { return Enumerable.Range(0, 6).Select(i => i == index).ToArray(); }
-	static bool[] Keys(string family) { return Enumerable.Range(1, 6).Select(i => PlayerPrefs.GetInt(family + i) == 1).ToArray(); }
-	static bool[] Shown(GameObject[] set) { return set.Select(g => g.activeSelf).ToArray(); }
-
-	static void Hide(params GameObject[] objects) { foreach (GameObject go in objects) go.SetActive(false); }
-
 	[Fact]
 	public void J19_ScannerOnItsSpotShowsTheWires()
 	{
@@ -60,7 +45,7 @@ public class ElectricianTests : EngineTest
 		Engine.Run(2f);
 		Assert.False(spot.Scanner1_P.activeSelf);
 		Assert.True(spot.Electrical_Connnection_1.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -108,7 +93,7 @@ public class ElectricianTests : EngineTest
 		Assert.False(purpleSocket.Electric_Wire_Connection1.activeSelf);
 		Assert.True(purpleSocket.MenuButton.activeSelf);
 		Assert.False(PlayerPrefs.HasKey("Wires"));
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -184,21 +169,21 @@ public class ElectricianTests : EngineTest
 		Assert.False(lastScrewIn.ShowObjects.activeSelf);
 		Assert.False(lastScrewIn.Score.activeSelf);
 		Assert.False(lastScrewIn.MenuButton.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
 	public void J19_ScrewAndBulbsPickedAreSavedAndShown()
 	{
 		Car2_Task car = Place<Car2_Task>("Car2_Task");
-		car.Selected = Set("Selected", 6);
-		car.NotSelected = Set("NotSelected", 6);
+		car.Selected = Six("Selected", false);
+		car.NotSelected = Six("NotSelected", false);
 		MannualScrewPlayerPref screws = Place<MannualScrewPlayerPref>("Screws");
-		screws.Screw = Set("Screw", 6);
+		screws.Screw = Six("Screw", false);
 		Bulb_PlayerPref1 front = Place<Bulb_PlayerPref1>("Bulbs");
-		front.Bulb = Set("Bulb", 6);
+		front.Bulb = Six("Bulb", false);
 		Bulb_PlayerPref2 back = Place<Bulb_PlayerPref2>("Bulbs2");
-		back.Bulb = Set("2Bulb", 6);
+		back.Bulb = Six("2Bulb", false);
 		Hide(car.BulbPannel, car.BulbPannel_2, car.Button_L);
 		Engine.Frame();
 
@@ -208,7 +193,7 @@ public class ElectricianTests : EngineTest
 		car.Screw5();
 		Engine.Run(1.6f);
 		Assert.Equal(Only(4), Keys("S_Screw"));
-		Assert.Equal(Only(4), Shown(screws.Screw));
+		Assert.Equal(new[] { 4 }, Shown(screws.Screw));
 		Assert.True(car.Screw.activeSelf);
 		Assert.False(car.ScrewPannel.activeSelf);
 
@@ -218,10 +203,10 @@ public class ElectricianTests : EngineTest
 		car.Bulb4();
 		Engine.Run(1.6f);
 		Assert.Equal(Only(3), Keys("Bulb"));
-		Assert.Equal(Only(3), Shown(front.Bulb));
+		Assert.Equal(new[] { 3 }, Shown(front.Bulb));
 		Assert.False(front.Bulb_Dummy.activeSelf);
-		Assert.Equal(Only(3), Shown(car.Selected));
-		Assert.Equal(Only(3).Select(b => !b), Shown(car.NotSelected));
+		Assert.Equal(new[] { 3 }, Shown(car.Selected));
+		Assert.Equal(new[] { 0, 1, 2, 4, 5 }, Shown(car.NotSelected));
 		Assert.False(car.BulbPannel.activeSelf);
 		Assert.True(car.Button_L.activeSelf);
 
@@ -230,10 +215,10 @@ public class ElectricianTests : EngineTest
 		car.Bulb_6();
 		Engine.Run(1.6f);
 		Assert.Equal(Only(5), Keys("2Bulb"));
-		Assert.Equal(Only(5), Shown(back.Bulb));
+		Assert.Equal(new[] { 5 }, Shown(back.Bulb));
 		Assert.Equal(Only(3), Keys("Bulb"));
 		Assert.False(car.BulbPannel_2.activeSelf);
 		Assert.False(car.ScrewPannelGrey.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -62,4 +64,56 @@ public abstract class EngineTest
 		Engine.KeyDown(key);
 		Engine.Frame();
 	}
+
+	/// <summary>Six placeholder objects name1..name6, shown unless told, as a scene gives a script's arrays.</summary>
+	protected static GameObject[] Six(string name, bool shown = true)
+	{
+		GameObject[] set = Enumerable.Range(1, 6).Select(i => new GameObject(name + i)).ToArray();
+		if (!shown) Hide(set);
+		return set;
+	}
+
+	/// <summary>Six shown placeholder objects, each carrying a new component C.</summary>
+	protected static GameObject[] Six<C>(string name) where C : Component
+	{
+		GameObject[] set = Six(name);
+		foreach (GameObject o in set) o.AddComponent<C>();
+		return set;
+	}
+
+	/// <summary>Placeholder objects name0..name(count-1), each with an Animation, shown unless told.</summary>
+	protected static GameObject[] Animated(string name, int count, bool shown = true)
+	{
+		GameObject[] set = Enumerable.Range(0, count).Select(i => new GameObject(name + i)).ToArray();
+		foreach (GameObject o in set) o.AddComponent<Animation>();
+		if (!shown) Hide(set);
+		return set;
+	}
+
+	/// <summary>The indices of the objects that are active, in order.</summary>
+	protected static int[] Shown(IEnumerable<GameObject> objects)
+	{
+		return objects.Select((o, i) => o.activeSelf ? i : -1).Where(i => i >= 0).ToArray();
+	}
+
+	/// <summary>A saved key family read back: the values of family1..familyN (six unless told).</summary>
+	protected static int[] Keys(string family, int count = 6)
+	{
+		return Enumerable.Range(1, count).Select(i => PlayerPrefs.GetInt(family + i)).ToArray();
+	}
+
+	/// <summary>A one-hot key family as Keys reads it: 1 at the index, 0 elsewhere (six unless told).</summary>
+	protected static int[] Only(int index, int count = 6)
+	{
+		return Enumerable.Range(0, count).Select(i => i == index ? 1 : 0).ToArray();
+	}
+
+	/// <summary>Deactivates the objects.</summary>
+	protected static void Hide(params GameObject[] objects) { foreach (GameObject o in objects) o.SetActive(false); }
+
+	/// <summary>Activates the objects.</summary>
+	protected static void Show(params GameObject[] objects) { foreach (GameObject o in objects) o.SetActive(true); }
+
+	/// <summary>Asserts that no exception was logged: the flow ran clean.</summary>
+	protected static void AssertClean() { Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception")); }
 }

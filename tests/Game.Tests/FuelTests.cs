@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -42,8 +41,8 @@ public class FuelTests : EngineTest
 		tasks.CapTransform = f.Cap.gameObject;
 		tasks.BottleTransform = f.Bottle.gameObject;
 		tasks.FuelFillerTransform = f.Filler.gameObject;
-		f.Bottles = Place<Bottle_PlayerPrefs>("Bottle_PlayerPrefs").Bottle = Choices("Bottle");
-		f.Fillers = Place<FuelFillerPlayerPrefs>("FuelFillerPlayerPrefs").FuelFiller = Choices("FuelFiller");
+		f.Bottles = Place<Bottle_PlayerPrefs>("Bottle_PlayerPrefs").Bottle = Six("Bottle");
+		f.Fillers = Place<FuelFillerPlayerPrefs>("FuelFillerPlayerPrefs").FuelFiller = Six("FuelFiller");
 
 		f.TraySpot = Spot<CheckTray>(TrayPoint);
 		f.TraySpot.Tray_Transform = f.Tray.gameObject;
@@ -108,26 +107,6 @@ public class FuelTests : EngineTest
 		return spot;
 	}
 
-	static GameObject[] Choices(string name)
-	{
-		return Enumerable.Range(1, 6).Select(i => new GameObject(name + i)).ToArray();
-	}
-
-	static void Hide(params GameObject[] objects)
-	{
-		foreach (GameObject o in objects) o.SetActive(false);
-	}
-
-	static int[] Keys(string family)
-	{
-		return Enumerable.Range(1, 6).Select(i => PlayerPrefs.GetInt(family + i)).ToArray();
-	}
-
-	static int[] Shown(GameObject[] choices)
-	{
-		return Enumerable.Range(0, choices.Length).Where(i => choices[i].activeSelf).ToArray();
-	}
-
 	[Fact]
 	public void J24_TrayPipeOilCapBottleAndNozzleToTheLevelEnd()
 	{
@@ -167,7 +146,7 @@ public class FuelTests : EngineTest
 
 		f.Tasks.Bottle4();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 0, 0, 1, 0, 0 }, Keys("Bottle"));
+		Assert.Equal(Only(3), Keys("Bottle"));
 		Assert.Equal(new[] { 3 }, Shown(f.Bottles));
 		Assert.True(f.Bottle.gameObject.activeSelf);
 		Engine.Run(1.5f);
@@ -188,7 +167,7 @@ public class FuelTests : EngineTest
 
 		f.Tasks.FuelFiller2();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 1, 0, 0, 0, 0 }, Keys("FuelFiller"));
+		Assert.Equal(Only(1), Keys("FuelFiller"));
 		Assert.Equal(new[] { 1 }, Shown(f.Fillers));
 		Engine.Run(1.5f);
 		Assert.False(f.Tasks.FuelFillerPannel.activeSelf);
@@ -202,7 +181,7 @@ public class FuelTests : EngineTest
 		Assert.False(f.Filler.gameObject.activeSelf);
 		Assert.True(f.Nozzle.F.activeSelf);
 		Assert.False(f.Nozzle.L.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -256,11 +235,11 @@ public class FuelTests : EngineTest
 		PlayerPrefs.SetInt("F_Glass1", 1);
 		PlayerPrefs.SetInt("F_Stickers6", 1);
 		PlayerPrefs.SetInt("D_Rims4", 1);
-		GameObject[] paint = Place<Fueling_Paint_PPF>("Fueling_Paint_PPF").Paint = Choices("Paint");
-		GameObject[] glass = Place<Fueling_Glass_PPF>("Fueling_Glass_PPF").Glass = Choices("Glass");
-		GameObject[] stickers = Place<Fueling_Stickers_PPF>("Fueling_Stickers_PPF").Stickers = Choices("Stickers");
-		GameObject[] spoilers = Place<Fueling_Spoiler_PPF>("Fueling_Spoiler_PPF").Spoiler = Choices("Spoiler");
-		GameObject[] rims = Place<FuelRimsPlayerPrefs>("FuelRimsPlayerPrefs").Rims = Choices("Rims");
+		GameObject[] paint = Place<Fueling_Paint_PPF>("Fueling_Paint_PPF").Paint = Six("Paint");
+		GameObject[] glass = Place<Fueling_Glass_PPF>("Fueling_Glass_PPF").Glass = Six("Glass");
+		GameObject[] stickers = Place<Fueling_Stickers_PPF>("Fueling_Stickers_PPF").Stickers = Six("Stickers");
+		GameObject[] spoilers = Place<Fueling_Spoiler_PPF>("Fueling_Spoiler_PPF").Spoiler = Six("Spoiler");
+		GameObject[] rims = Place<FuelRimsPlayerPrefs>("FuelRimsPlayerPrefs").Rims = Six("Rims");
 		Engine.Frame();
 		Assert.Equal(new[] { 3 }, Shown(rims));
 		Assert.Equal(6, Shown(paint).Length);

@@ -20,31 +20,10 @@ public class MechanicTests : EngineTest
 			if (field.FieldType == typeof(GameObject))
 				((GameObject)field.GetValue(screen)).SetActive(false);
 			else if (field.FieldType == typeof(GameObject[]))
-				field.SetValue(screen, Enumerable.Range(0, 12).Select(i =>
-				{
-					GameObject go = new GameObject(field.Name + i);
-					go.AddComponent<Animation>();
-					go.SetActive(false);
-					return go;
-				}).ToArray());
+				field.SetValue(screen, Animated(field.Name, 12, false));
 			else if (field.FieldType == typeof(Text[]))
 				field.SetValue(screen, Enumerable.Range(0, 2).Select(i => new GameObject(field.Name + i).AddComponent<Text>()).ToArray());
 		return screen;
-	}
-
-	static void Show(params GameObject[] objects)
-	{
-		foreach (GameObject go in objects) go.SetActive(true);
-	}
-
-	static int[] Active(GameObject[] objects, int count)
-	{
-		return Enumerable.Range(0, count).Where(i => objects[i].activeSelf).ToArray();
-	}
-
-	static int[] Keys(string prefix, int count)
-	{
-		return Enumerable.Range(1, count).Select(i => PlayerPrefs.GetInt(prefix + i)).ToArray();
 	}
 
 	[Fact]
@@ -76,12 +55,12 @@ public class MechanicTests : EngineTest
 		Assert.Equal(1, PlayerPrefs.GetInt("Character2"));
 		Assert.Equal(new[] { (GPGSIds.achievement_pro_master, 100.0) }, Social.reportedProgress);
 		Engine.Frame();
-		Assert.Equal(new[] { 1, 2 }, Active(shop.Select_Characters_Lock, 3));
-		Assert.Equal(new[] { 0 }, Active(shop.Select_Characters_UnLocked, 3));
+		Assert.Equal(new[] { 1, 2 }, Shown(shop.Select_Characters_Lock.Take(3)));
+		Assert.Equal(new[] { 0 }, Shown(shop.Select_Characters_UnLocked.Take(3)));
 		Engine.Run(0.6f);
 		Assert.False(shop.P_Character_Mechanics_Pannel[0].activeSelf);
 		Assert.False(PlayerPrefs.HasKey("Character3"));
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -102,21 +81,21 @@ public class MechanicTests : EngineTest
 		Assert.Equal(1, PlayerPrefs.GetInt("Character1_2"));
 		Engine.Run(0.7f);
 		Assert.False(outfits.P_Character_Mechanics[0].activeSelf);
-		Assert.Equal(new[] { 1 }, Active(outfits.Select_Characters_Lock, 2));
-		Assert.Equal(new[] { 0 }, Active(outfits.Select_Characters_UnLocked, 2));
+		Assert.Equal(new[] { 1 }, Shown(outfits.Select_Characters_Lock.Take(2)));
+		Assert.Equal(new[] { 0 }, Shown(outfits.Select_Characters_UnLocked.Take(2)));
 
 		outfits.Lock3();
 		Assert.True(outfits.NotEnoughCredit.activeSelf);
 		Assert.False(outfits.P_Character_Mechanics[1].activeSelf);
 
 		outfits.Next2();
-		Assert.Equal(new[] { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, Keys("Character_Mechanics", 12));
+		Assert.Equal(Only(1, 12), Keys("Character_Mechanics", 12));
 		Assert.True(outfits.Color_Anim.activeSelf);
 		Engine.Run(0.9f);
 		Assert.DoesNotContain("ModeSelection", Engine.Scenes);
 		Engine.Run(0.2f);
 		Assert.Equal("ModeSelection", SceneManager.GetActiveScene().name);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -132,20 +111,20 @@ public class MechanicTests : EngineTest
 		Engine.Frame();
 
 		select.Character_Mechanics3();
-		Assert.Equal(new[] { 2 }, Active(select.Next, 4));
-		Assert.Equal(new[] { 2 }, Active(select.T, 4));
-		Assert.Equal(new[] { 2 }, Active(select.G, 4));
+		Assert.Equal(new[] { 2 }, Shown(select.Next.Take(4)));
+		Assert.Equal(new[] { 2 }, Shown(select.T.Take(4)));
+		Assert.Equal(new[] { 2 }, Shown(select.G.Take(4)));
 		select.Next3();
-		Assert.Equal(new[] { 2 }, Active(select.Select_Character_Next, 4));
-		Assert.Equal(new[] { 2 }, Active(select.Select_Character_Next_Pannel, 4));
+		Assert.Equal(new[] { 2 }, Shown(select.Select_Character_Next.Take(4)));
+		Assert.Equal(new[] { 2 }, Shown(select.Select_Character_Next_Pannel.Take(4)));
 		Assert.False(select.Select_Character1.activeSelf);
 		Assert.False(select.Select_Character_Env.activeSelf);
 
 		outfit.R2();
-		Assert.Equal(new[] { 0, 1, 2 }, Active(outfit.R, 3));
-		Assert.Equal(new[] { 1 }, Active(outfit.N, 3));
-		Assert.Equal(new[] { 1 }, Active(outfit.T, 3));
-		Assert.Equal(new[] { 1 }, Active(outfit.C, 3));
+		Assert.Equal(new[] { 0, 1, 2 }, Shown(outfit.R.Take(3)));
+		Assert.Equal(new[] { 1 }, Shown(outfit.N.Take(3)));
+		Assert.Equal(new[] { 1 }, Shown(outfit.T.Take(3)));
+		Assert.Equal(new[] { 1 }, Shown(outfit.C.Take(3)));
 		outfit.Back();
 		Assert.True(select.Select_Character1.activeSelf);
 		Assert.True(select.Select_Character_Env.activeSelf);
@@ -159,7 +138,7 @@ public class MechanicTests : EngineTest
 		Engine.Run(0.2f);
 		Assert.True(CheckMainMenuLoad.Tab_2_Continue);
 		Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -168,13 +147,13 @@ public class MechanicTests : EngineTest
 		PlayerPrefs.SetInt("Character_Mechanics11", 1);
 		Player_Pref_Character shown = Rig<Player_Pref_Character>();
 		Engine.Frame();
-		Assert.Equal(new[] { 10 }, Active(shown.Character_Mechanics, 12));
+		Assert.Equal(new[] { 10 }, Shown(shown.Character_Mechanics));
 
 		Engine.Run(2.1f);
 		PlayerPrefs.SetInt("Character_Mechanics11", 0);
 		PlayerPrefs.SetInt("Character_Mechanics4", 1);
 		Engine.Frame();
-		Assert.Equal(new[] { 10 }, Active(shown.Character_Mechanics, 12));
+		Assert.Equal(new[] { 10 }, Shown(shown.Character_Mechanics));
 	}
 
 	[Fact]
@@ -190,7 +169,7 @@ public class MechanicTests : EngineTest
 		Assert.True(shop.NotEnoughCredit.activeSelf);
 		Assert.True(shop.BG_Particle.activeSelf);
 		Assert.Equal(299, PlayerPrefs.GetInt("Diamond"));
-		Assert.Equal(new[] { 0, 0, 0, 0, 0, 0 }, Keys("CFWheel", 6));
+		Assert.Equal(new int[6], Keys("CFWheel"));
 		Assert.False(CarFrame_Wheel1.CF_1_Wheel1);
 
 		PlayerPrefs.SetInt("Diamond", 350);
@@ -198,20 +177,20 @@ public class MechanicTests : EngineTest
 		shop.CF_Wheel3();
 		Assert.Equal(50, PlayerPrefs.GetInt("Diamond"));
 		Assert.Equal(1, PlayerPrefs.GetInt("CF_P_Wheel_3"));
-		Assert.Equal(new[] { 0, 0, 1, 0, 0, 0 }, Keys("CFWheel", 6));
+		Assert.Equal(Only(2), Keys("CFWheel"));
 		Assert.True(CarFrame_Wheel1.CF_1_Wheel1);
 		Assert.True(shop.CF_WheelTransform1.activeSelf);
 		Assert.True(shop.SP_Anim.activeSelf);
 		Assert.True(shop.CF_WheelPannelAnim.GetComponent<Animation>().IsPlaying("PannelDown"));
 		Assert.Equal(new[] { "PannelOut" }, Engine.ClipsPlayed);
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 1, 3, 4, 5 }, Active(shop.CF_Wheel_Unlocked1, 6));
+		Assert.Equal(new[] { 0, 1, 3, 4, 5 }, Shown(shop.CF_Wheel_Unlocked1.Take(6)));
 		Engine.Run(1.4f);
 		Assert.True(shop.CF_WheelPannel.activeSelf);
 		Engine.Run(0.2f);
 		Assert.False(shop.CF_WheelPannel.activeSelf);
 		Assert.False(shop.CF_Clickable.activeSelf);
 		Assert.False(shop.SP_Anim.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 }

@@ -15,11 +15,6 @@ public class MenuTests : EngineTest
 		return GameObject.Find("MainMenu").GetComponent<MainMenu>();
 	}
 
-	static void AssertClean()
-	{
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
-	}
-
 	[Fact]
 	public void J3_PlayGoesToCharacterSelectionFirstAndModeSelectionLater()
 	{
@@ -64,8 +59,7 @@ public class MenuTests : EngineTest
 	{
 		MainMenu menu = Menu();
 		Engine.Run(0.1f);
-		foreach (GameObject panel in new[] { menu.SettingPannel, menu.ClosePannel, menu.Glow_Particle, menu.LeaderBoard_Achievements, menu.NotEnoughCash })
-			panel.SetActive(false);
+		Hide(menu.SettingPannel, menu.ClosePannel, menu.Glow_Particle, menu.LeaderBoard_Achievements, menu.NotEnoughCash);
 
 		menu.Setting();
 		menu.Shop();
@@ -116,8 +110,7 @@ public class MenuTests : EngineTest
 	public void J4_SoundButtonsWriteTheirKeysAndSwapTheirIcons()
 	{
 		MainMenu menu = Menu();
-		foreach (GameObject icon in new[] { menu.SoundOn, menu.SoundOFF, menu.BSoundOn, menu.BSoundOFF })
-			icon.SetActive(false);
+		Hide(menu.SoundOn, menu.SoundOFF, menu.BSoundOn, menu.BSoundOFF);
 		menu.Sound_Off();
 		Assert.Equal(1, PlayerPrefs.GetInt("S"));
 		Assert.False(menu.SoundOn.activeSelf);
@@ -192,8 +185,7 @@ public class MenuTests : EngineTest
 		PlayerPrefs.SetInt("Reward_Claim", 1);
 		PlayerPrefs.SetString("Time", Convert.ToString(DateTime.Now));
 		CheckBonusClaim claim = Place<CheckBonusClaim>("DailyReward");
-		claim.DailyReward_Button.SetActive(false);
-		claim.Time2.SetActive(false);
+		Hide(claim.DailyReward_Button, claim.Time2);
 		Engine.Frame();
 		Assert.True(claim.DailyReward_Button.activeSelf);
 		Assert.True(claim.Time2.activeSelf);
@@ -206,9 +198,7 @@ public class MenuTests : EngineTest
 		PlayerPrefs.SetInt("Diamond", 10);
 		CreditVideoAdd video = Place<CreditVideoAdd>("VideoAd");
 		video.Remote_VideoAd = 50;
-		video.Timer.SetActive(false);
-		video.VideoAds_CollectCoins.SetActive(false);
-		video.AdNotAvaliable.SetActive(false);
+		Hide(video.Timer, video.VideoAds_CollectCoins, video.AdNotAvaliable);
 		Engine.Frame();
 		return video;
 	}

@@ -4,17 +4,6 @@ using Xunit;
 
 public class PaintShopTests : EngineTest
 {
-	static GameObject[] Six(string name)
-	{
-		return Enumerable.Range(1, 6).Select(i => new GameObject(name + i)).ToArray();
-	}
-
-	static bool[] Shown(GameObject[] objects) { return objects.Select(o => o.activeSelf).ToArray(); }
-
-	static bool[] Only(int index) { return Enumerable.Range(0, 6).Select(i => i == index).ToArray(); }
-
-	static int[] Keys(string prefix) { return Enumerable.Range(1, 6).Select(i => PlayerPrefs.GetInt(prefix + i)).ToArray(); }
-
 	/// <summary>The paint gun at its spot, dragged through the main camera; the design panels still closed.</summary>
 	static DragTransform5 PaintGun()
 	{
@@ -24,8 +13,7 @@ public class PaintShopTests : EngineTest
 		gun.gameObject.AddComponent<BoxCollider2D>();
 		gun.Object = gun.transform;
 		gun.mainCam = camera.transform;
-		foreach (GameObject panel in new[] { gun.NonClickable, gun.PaintDesign_Pannel, gun.PaintDesign_Pannel_W, gun.Paint_Pannel_G })
-			panel.SetActive(false);
+		Hide(gun.NonClickable, gun.PaintDesign_Pannel, gun.PaintDesign_Pannel_W, gun.Paint_Pannel_G);
 		return gun;
 	}
 
@@ -53,20 +41,16 @@ public class PaintShopTests : EngineTest
 		CarPaintResetCode reset = Place<CarPaintResetCode>("CarPaintResetCode");
 		reset.Text = Six("Text");
 		reset.Paint_Pannels = Six("Paint_Pannel");
-		reset.Reset_Pannels = Six("Reset_Pannel");
-		reset.Reset_Pannels_Anim = reset.Reset_Pannels;
+		reset.Reset_Pannels = reset.Reset_Pannels_Anim = Animated("Reset_Pannel", 6, false);
 		reset.Paint_Pannel_Design = Six("Paint_Pannel_Design");
-		foreach (GameObject popup in reset.Reset_Pannels)
-		{
-			popup.AddComponent<Animation>();
-			popup.SetActive(false);
-		}
 		return reset;
 	}
 
-	static bool[] Closing(CarPaintResetCode reset)
+	/// <summary>The indices of the reset popups playing their close.</summary>
+	static int[] Closing(CarPaintResetCode reset)
 	{
-		return reset.Reset_Pannels_Anim.Select(a => a.GetComponent<Animation>().IsPlaying("PopupClose")).ToArray();
+		GameObject[] popups = reset.Reset_Pannels_Anim;
+		return Enumerable.Range(0, popups.Length).Where(i => popups[i].GetComponent<Animation>().IsPlaying("PopupClose")).ToArray();
 	}
 
 	static bool Flag(string name)
@@ -100,7 +84,7 @@ public class PaintShopTests : EngineTest
 		Assert.False(gun.PaintDesign_Pannel_Grey.activeSelf);
 		Assert.True(gun.Paint_Pannel_G.activeSelf);
 		Assert.False(gun.ObjectAnim.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -139,9 +123,8 @@ public class PaintShopTests : EngineTest
 		tasks.NotSelected = Six("NotSelected");
 		tasks.Paint_Reset_Buttons = Six("Paint_Reset_Button");
 		tasks.Paint_SelectButton = Six("Paint_SelectButton");
-		foreach (GameObject later in new[] { tasks.RimsPannel, tasks.StickersPannel, tasks.GlassPannel, tasks.SpoilerPannel,
-			tasks.Agree_Pannel, tasks.Stars, tasks.Characters, tasks.End_Characters })
-			later.SetActive(false);
+		Hide(tasks.RimsPannel, tasks.StickersPannel, tasks.GlassPannel, tasks.SpoilerPannel,
+			tasks.Agree_Pannel, tasks.Stars, tasks.Characters, tasks.End_Characters);
 		GameObject[] paint = Display<Paint_PlayerPrefs>("Paint"), design = Display<Car_Paint_Design_PlayerPref>("Paint_Design"),
 			rims = Display<RimsPlayerPrefs>("Rims"), stickers = Display<StickersPlayerPrefs>("Stickers"),
 			glass = Display<GlassPlayerprefs>("Glass"), spoilers = Display<SpoilersPlayerprefs>("Spoilers");
@@ -150,11 +133,11 @@ public class PaintShopTests : EngineTest
 
 		tasks.Paint3();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 0, 1, 0, 0, 0 }, Keys("Paint"));
-		Assert.Equal(new[] { 0, 0, 1, 0, 0, 0 }, Keys("F_Paint"));
-		Assert.Equal(Only(2), Shown(paint));
-		Assert.Equal(Only(2), Shown(tasks.Select));
-		Assert.Equal(Only(2).Select(s => !s), Shown(tasks.NotSelected));
+		Assert.Equal(Only(2), Keys("Paint"));
+		Assert.Equal(Only(2), Keys("F_Paint"));
+		Assert.Equal(new[] { 2 }, Shown(paint));
+		Assert.Equal(new[] { 2 }, Shown(tasks.Select));
+		Assert.Equal(new[] { 0, 1, 3, 4, 5 }, Shown(tasks.NotSelected));
 		Assert.False(labels[0].activeSelf);
 		Engine.Run(1.6f);
 		Assert.False(tasks.PaintPannel.activeSelf);
@@ -162,8 +145,8 @@ public class PaintShopTests : EngineTest
 
 		tasks.Paint_Design2();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 1, 0, 0, 0, 0 }, Keys("Paint_Design"));
-		Assert.Equal(Only(1), Shown(design));
+		Assert.Equal(Only(1), Keys("Paint_Design"));
+		Assert.Equal(new[] { 1 }, Shown(design));
 		Assert.True(tasks.Car_Paint_DesignLayers.activeSelf);
 		Engine.Run(1.6f);
 		Assert.False(tasks.Paint_Design.activeSelf);
@@ -171,9 +154,9 @@ public class PaintShopTests : EngineTest
 
 		tasks.Rims4();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 0, 0, 1, 0, 0 }, Keys("F_Rims_"));
-		Assert.Equal(Only(3), Shown(rims));
-		Assert.Equal(new[] { 0, 0, 0, 1, 0, 0 }, Keys("D_Rims"));
+		Assert.Equal(Only(3), Keys("F_Rims_"));
+		Assert.Equal(new[] { 3 }, Shown(rims));
+		Assert.Equal(Only(3), Keys("D_Rims"));
 		Assert.False(labels[2].activeSelf);
 		Engine.Run(2.1f);
 		Assert.False(tasks.RimsPannel.activeSelf);
@@ -182,8 +165,8 @@ public class PaintShopTests : EngineTest
 
 		tasks.Stickers5();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 0, 0, 0, 1, 0 }, Keys("F_Stickers"));
-		Assert.Equal(Only(4), Shown(stickers));
+		Assert.Equal(Only(4), Keys("F_Stickers"));
+		Assert.Equal(new[] { 4 }, Shown(stickers));
 		Assert.False(labels[3].activeSelf);
 		Engine.Run(2.1f);
 		Assert.False(tasks.StickersPannel.activeSelf);
@@ -191,8 +174,8 @@ public class PaintShopTests : EngineTest
 
 		tasks.Glass6();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 0, 0, 0, 0, 1 }, Keys("F_Glass"));
-		Assert.Equal(Only(5), Shown(glass));
+		Assert.Equal(Only(5), Keys("F_Glass"));
+		Assert.Equal(new[] { 5 }, Shown(glass));
 		Assert.False(labels[4].activeSelf);
 		Engine.Run(2.1f);
 		Assert.False(tasks.GlassPannel.activeSelf);
@@ -200,8 +183,8 @@ public class PaintShopTests : EngineTest
 
 		tasks.Spoiler1();
 		Engine.Frame();
-		Assert.Equal(new[] { 1, 0, 0, 0, 0, 0 }, Keys("F_Spoiler"));
-		Assert.Equal(Only(0), Shown(spoilers));
+		Assert.Equal(Only(0), Keys("F_Spoiler"));
+		Assert.Equal(new[] { 0 }, Shown(spoilers));
 		Assert.False(labels[5].activeSelf);
 		Engine.Run(2.1f);
 		Assert.False(tasks.SpoilerPannel.activeSelf);
@@ -213,10 +196,10 @@ public class PaintShopTests : EngineTest
 		Assert.False(tasks.Agree_Pannel.activeSelf);
 		Assert.False(tasks.End_Characters.activeSelf);
 		tasks.Spoiler_Pannel_Button();
-		Assert.Equal(Only(5), Shown(tasks.Objects));
+		Assert.Equal(new[] { 5 }, Shown(tasks.Objects));
 		tasks.Spoiler2();
 		Engine.Run(2.1f);
-		Assert.Equal(Only(1), Shown(spoilers));
+		Assert.Equal(new[] { 1 }, Shown(spoilers));
 		Assert.True(tasks.Agree_Pannel.activeSelf);
 
 		tasks.Yes_Button();
@@ -227,7 +210,7 @@ public class PaintShopTests : EngineTest
 		Assert.False(tasks.Show_Objects.activeSelf);
 		Assert.False(tasks.MainButton.activeSelf);
 		Assert.False(tasks.Score.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Theory]
@@ -246,30 +229,30 @@ public class PaintShopTests : EngineTest
 		Engine.Frame();
 
 		typeof(CarPaintResetCode).GetMethod(ask).Invoke(reset, null);
-		Assert.Equal(Only(index), Shown(reset.Reset_Pannels));
+		Assert.Equal(new[] { index }, Shown(reset.Reset_Pannels));
 		Assert.All(reset.Paint_Pannels, p => Assert.False(p.activeSelf));
 		typeof(CarPaintResetCode).GetMethod(answer + "_No").Invoke(reset, null);
-		Assert.Equal(Only(index), Closing(reset));
+		Assert.Equal(new[] { index }, Closing(reset));
 		Engine.Run(0.7f);
 		Assert.All(reset.Reset_Pannels, p => Assert.False(p.activeSelf));
-		Assert.Equal(new[] { 0, 0, 0, 1, 0, 0 }, Keys(key));
-		if (sideKey != null) Assert.Equal(new[] { 0, 0, 0, 1, 0, 0 }, Keys(sideKey));
+		Assert.Equal(Only(3), Keys(key));
+		if (sideKey != null) Assert.Equal(Only(3), Keys(sideKey));
 		Assert.All(raised, flag => Assert.False(Flag(flag)));
 
 		typeof(CarPaintResetCode).GetMethod(ask).Invoke(reset, null);
 		typeof(CarPaintResetCode).GetMethod(answer + "_Yes").Invoke(reset, null);
-		Assert.Equal(new[] { 1, 0, 0, 0, 0, 0 }, Keys(key));
+		Assert.Equal(Only(0), Keys(key));
 		if (sideKey != null) Assert.Equal(new int[6], Keys(sideKey));
 		Assert.All(raised, flag => Assert.True(Flag(flag)));
-		Assert.Equal(Only(index), Closing(reset));
+		Assert.Equal(new[] { index }, Closing(reset));
 		if (index == 0)
 		{
-			Assert.Equal(Only(0), Shown(reset.Paint_Pannel_Design));
+			Assert.Equal(new[] { 0 }, Shown(reset.Paint_Pannel_Design));
 			Assert.True(reset.Paint_Reset_Pannel.GetComponent<Animation>().IsPlaying("ResetColor"));
 		}
 		Engine.Run(0.7f);
 		Assert.All(reset.Reset_Pannels, p => Assert.False(p.activeSelf));
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]

@@ -78,7 +78,7 @@ public class PaintTests : EngineTest
 		Click(clear.gameObject);
 
 		Assert.All(canvas.pixels, p => Assert.Equal(blank, p));
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]

@@ -28,18 +28,6 @@ public class RewardTests : EngineTest
 		return counter;
 	}
 
-	/// <summary>Hidden objects with an Animation, as an end screen's ticks, mechanics and customers.</summary>
-	static GameObject[] Objects(string name, int count)
-	{
-		return Enumerable.Range(0, count).Select(i =>
-		{
-			GameObject go = new GameObject(name + i);
-			go.AddComponent<Animation>();
-			go.SetActive(false);
-			return go;
-		}).ToArray();
-	}
-
 	static void Frames(int count)
 	{
 		for (int i = 0; i < count; i++) Engine.Frame();
@@ -48,11 +36,6 @@ public class RewardTests : EngineTest
 	static bool[] Enabled(GameObject[] counters)
 	{
 		return counters.Select(c => c.GetComponent<MonoBehaviour>().enabled).ToArray();
-	}
-
-	static void AssertClean()
-	{
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
 	}
 
 	[Fact]
@@ -150,9 +133,9 @@ public class RewardTests : EngineTest
 	static CharacterEnd EndScreen()
 	{
 		CharacterEnd end = Place<CharacterEnd>("CharacterEnd");
-		end.Mechanics = Objects("Mechanic", 12);
-		end.Customer = Objects("Customer", 7);
-		end.Tick = Objects("Tick", 34);
+		end.Mechanics = Animated("Mechanic", 12, false);
+		end.Customer = Animated("Customer", 7, false);
+		end.Tick = Animated("Tick", 34, false);
 		end.Count = new[]
 		{
 			Counter<Count_Task4>(40, 4, 4).gameObject, Counter<Count_Task4>(40, 4, 4).gameObject,
@@ -160,7 +143,8 @@ public class RewardTests : EngineTest
 			Counter<Count_Task4>(40, 4, 4).gameObject,
 			Counter<Count_Task5>(50, 5, 5).gameObject, Counter<Count_Task5>(50, 5, 5).gameObject,
 		};
-		foreach (GameObject banner in Banners(end).Append(end.Rate_Us_Pannel)) banner.SetActive(false);
+		Hide(Banners(end));
+		Hide(end.Rate_Us_Pannel);
 		return end;
 	}
 
@@ -186,7 +170,7 @@ public class RewardTests : EngineTest
 		Assert.False(end.Rate_Us_Pannel.activeSelf);
 		Assert.DoesNotContain(end.Tick, t => t.activeSelf);
 		Engine.Run(1f);
-		Assert.Equal(new[] { 0, 4, 8, 9, 14, 15, 20, 24, 29 }, Enumerable.Range(0, 34).Where(i => end.Tick[i].activeSelf));
+		Assert.Equal(new[] { 0, 4, 8, 9, 14, 15, 20, 24, 29 }, Shown(end.Tick));
 		Engine.Run(0.6f);
 		Assert.All(end.Tick, t => Assert.True(t.activeSelf));
 		Assert.DoesNotContain(true, Enabled(end.Count));
@@ -231,16 +215,16 @@ public class RewardTests : EngineTest
 	{
 		PlayerPrefs.SetInt("Diamond", 10);
 		CharacterEndCarAssembly end = Place<CharacterEndCarAssembly>("CharacterEndCarAssembly");
-		end.Mechanics = Objects("Mechanic", 12);
-		end.Customer = Objects("Customer", 7);
-		end.Tick = Objects("Tick", 38);
+		end.Mechanics = Animated("Mechanic", 12, false);
+		end.Customer = Animated("Customer", 7, false);
+		end.Tick = Animated("Tick", 38, false);
 		end.Count = new[]
 		{
 			Counter<Count_Task6>(60, 6, 6).gameObject, Counter<Count_Task3>(30, 3, 3).gameObject, Counter<Count_Task3>(30, 3, 3).gameObject,
 			Counter<Count_Task4>(40, 4, 4).gameObject, Counter<Count_Task7>(70, 7, 7).gameObject, Counter<Count_Task9>(90, 9, 9).gameObject,
 		};
 		GameObject[] frames = { end.CarFrame_TopView, end.CarFrame, end.CarFrameRight, end.CarFrame_TyreChange, end.CarFrame_DashBoard, end.CarFrameEngine };
-		foreach (GameObject frame in frames) frame.SetActive(false);
+		Hide(frames);
 
 		Engine.Run(4.1f);
 		Assert.All(end.Mechanics, m => Assert.True(m.GetComponent<Animation>().IsPlaying("happy")));

@@ -21,14 +21,14 @@ public class SceneScriptTests : EngineTest
 		Random.InitState(7);
 		Task_Random random = Place<Task_Random>("Task_Random");
 		random.Tasks = Enumerable.Range(1, 3).Select(i => new GameObject("Task" + i)).ToArray();
-		foreach (GameObject task in random.Tasks) task.SetActive(false);
+		Hide(random.Tasks);
 		Text text = Place<TextArray>("Title").gameObject.AddComponent<Text>();
 		text.text = "Tyres";
 
 		Engine.Run(0.16f);
 		Assert.InRange(text.text.Length, 1, 4);
 		Assert.StartsWith(text.text, "Tyres");
-		int[] picked = Enumerable.Range(0, 3).Where(i => random.Tasks[i].activeSelf).ToArray();
+		int[] picked = Shown(random.Tasks);
 		Assert.Single(picked);
 		Assert.InRange(picked[0], 0, 1);
 
@@ -51,7 +51,7 @@ public class SceneScriptTests : EngineTest
 		Engine.Run(0.2f);
 		Assert.False(boys.B1.activeSelf || boys.P1.activeSelf || boys.P3.activeSelf);
 		Assert.True(boys.B2.activeSelf && boys.P2.activeSelf && boys.P4.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]

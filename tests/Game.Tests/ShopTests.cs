@@ -5,12 +5,6 @@ using Xunit;
 
 public class ShopTests : EngineTest
 {
-	/// <summary>Six active objects, as a scene gives a script's arrays.</summary>
-	static GameObject[] Six(string name)
-	{
-		return Enumerable.Range(1, 6).Select(i => new GameObject(name + i)).ToArray();
-	}
-
 	/// <summary>The diamond shop: every object field a placeholder, every array six objects.</summary>
 	static Unlocked_Items Shop()
 	{
@@ -18,11 +12,6 @@ public class ShopTests : EngineTest
 		foreach (FieldInfo field in typeof(Unlocked_Items).GetFields(BindingFlags.Instance | BindingFlags.Public))
 			if (field.FieldType == typeof(GameObject[])) field.SetValue(shop, Six(field.Name));
 		return shop;
-	}
-
-	static bool[] Shown(GameObject[] objects)
-	{
-		return objects.Select(o => o.activeSelf).ToArray();
 	}
 
 	[Fact]
@@ -46,7 +35,7 @@ public class ShopTests : EngineTest
 		shop.Hammer1();
 		Assert.Equal(70, PlayerPrefs.GetInt("Diamond"));
 		Assert.Equal(1, PlayerPrefs.GetInt("P_Hammer_1"));
-		Assert.Equal(new[] { 1, 0, 0, 0, 0, 0 }, Enumerable.Range(1, 6).Select(i => PlayerPrefs.GetInt("Hammer" + i)));
+		Assert.Equal(Only(0), Keys("Hammer"));
 		Assert.True(HammerPlayerpref.HammerCheck);
 		Assert.True(shop.HammerTransform.activeSelf);
 		Assert.True(shop.HammerAnim.GetComponent<Animation>().IsPlaying("PannelDown"));
@@ -57,7 +46,7 @@ public class ShopTests : EngineTest
 		Assert.False(shop.Clickable3.activeSelf);
 		Assert.False(shop.SP_Anim.activeSelf);
 		Assert.False(shop.Hammer_Unlocked[0].activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -87,13 +76,13 @@ public class ShopTests : EngineTest
 
 		Unlocked_Items.CheckUnLocked = true;
 		Engine.Frame();
-		Assert.Equal(new[] { true, false, true, true, true, true }, Shown(shop.Screw_Unlocked));
-		Assert.Equal(new[] { false, true, true, true, true, true }, Shown(shop.Paint_Unlocked));
+		Assert.Equal(new[] { 0, 2, 3, 4, 5 }, Shown(shop.Screw_Unlocked));
+		Assert.Equal(new[] { 1, 2, 3, 4, 5 }, Shown(shop.Paint_Unlocked));
 		Assert.All(shop.Wheel_Hand, o => Assert.False(o.activeSelf));
-		Assert.Equal(new[] { true, true, true, false, true, true }, Shown(shop.Hand));
+		Assert.Equal(new[] { 0, 1, 2, 4, 5 }, Shown(shop.Hand));
 		Assert.True(shop.Spoilers_Unlocked.All(o => o.activeSelf));
 		Assert.False(Unlocked_Items.CheckUnLocked);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -108,7 +97,7 @@ public class ShopTests : EngineTest
 
 		SpoilersPlayerprefs.Spoiler_Check = true;
 		Engine.Frame();
-		Assert.Equal(new[] { false, true, false, false, false, false }, Shown(display.Spoilers));
+		Assert.Equal(new[] { 1 }, Shown(display.Spoilers));
 		Assert.True(CarPaintResetCode.Check_Not_Spoilers);
 		Assert.False(CarPaintResetCode.Check_Select_Spoilers);
 		Engine.Run(2.1f);

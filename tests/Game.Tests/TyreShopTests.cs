@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -28,11 +27,6 @@ public class TyreShopTests : EngineTest
 		GameObject go = new GameObject(name);
 		go.SetActive(false);
 		return go;
-	}
-
-	static GameObject[] Six(string name)
-	{
-		return Enumerable.Range(1, 6).Select(i => new GameObject(name + i)).ToArray();
 	}
 
 	/// <summary>A draggable tool: the script on a tagged object with a collider, at its rest spot.</summary>
@@ -106,9 +100,7 @@ public class TyreShopTests : EngineTest
 		CarTyreTimerL left = Timer<CarTyreTimerL>("Inflator_LeftTyre");
 		CarTyreTimerR right = Timer<CarTyreTimerR>("Inflator_RightTyre");
 		left.Inflator = right.Inflator = pump.gameObject;
-		foreach (GameObject sign in new[] { left.Green, left.Warning, left.Red, right.Green, right.Warning, right.Red })
-			sign.SetActive(false);
-		left.TyrePannel1.SetActive(false);
+		Hide(left.Green, left.Warning, left.Red, right.Green, right.Warning, right.Red, left.TyrePannel1);
 		pump.Inflator_LeftTyre = left.gameObject;
 		pump.Inflator_RightTyre = right.gameObject;
 		Spot<CarTyreCheckL>("TyreL", LeftTyre.x, LeftTyre.y).CarInflatorAir = left.gameObject;
@@ -211,8 +203,7 @@ public class TyreShopTests : EngineTest
 		Assert.Equal(ToolRest, screws.tool.transform.position);
 		// The tyre button's wheel change (scene animations) brings back the screwdriver and the
 		// second left point.
-		screws.tool.gameObject.SetActive(true);
-		screws.l2.gameObject.SetActive(true);
+		Show(screws.tool.gameObject, screws.l2.gameObject);
 		Unscrew(screws.tool, screws.l2);
 		Assert.True(screws.r2.gameObject.activeSelf);
 		Unscrew(screws.tool, screws.r2);
@@ -243,7 +234,7 @@ public class TyreShopTests : EngineTest
 		Assert.True(end.Stars.activeSelf);
 		Assert.False(display.activeSelf);
 		Assert.False(jackDown.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -294,19 +285,19 @@ public class TyreShopTests : EngineTest
 		PlayerPrefs.SetInt("Diamond", 130);
 		shop.Wheel3();
 		Assert.Equal(30, PlayerPrefs.GetInt("Diamond"));
-		Assert.Equal(new[] { 0, 0, 1, 0, 0, 0 }, Enumerable.Range(1, 6).Select(i => PlayerPrefs.GetInt("Wheel" + i)));
+		Assert.Equal(Only(2), Keys("Wheel"));
 		Assert.True(Unlocked_Items.CheckUnLocked);
 		Assert.Contains("PannelOut", Engine.ClipsPlayed);
 		Assert.True(tyres.pump.gameObject.activeSelf);
 		Assert.False(tyres.left.Exploision.activeSelf);
 		Engine.Run(0.7f);
 		Assert.False(wheelPannel.activeSelf);
-		Assert.Equal(new[] { false, false, true, false, false, false }, wheels.Wheel.Select(w => w.activeSelf));
+		Assert.Equal(new[] { 2 }, Shown(wheels.Wheel));
 		Assert.Equal(ToolRest, tyres.pump.transform.position);
 
 		Assert.Equal(32, Hold(tyres.pump.gameObject, LeftTyre, () => tyres.left.Green.activeSelf, () => CarTyreTimerL.Seconds));
 		Assert.True(CarInflatorTransform.TyreL_Air_Check);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -314,8 +305,7 @@ public class TyreShopTests : EngineTest
 	{
 		var tyres = Pump(null);
 		CarInflatorTransform pump = tyres.pump;
-		pump.Hand5.SetActive(false);
-		pump.ArrowL.SetActive(false);
+		Hide(pump.Hand5, pump.ArrowL);
 		pump.Inflator_LeftSound.GetComponent<BoxCollider2D>().enabled = false;
 		Engine.Frame();
 
