@@ -24,14 +24,11 @@ public class AssemblyTests : EngineTest
 		point.W.SetActive(false);
 		point.Stars.SetActive(false);
 
-		Engine.MouseTo(part.transform.position);
-		Engine.MouseDown();
-		Engine.Frame();
+		Pick(part.gameObject);
 		Engine.MouseTo(new Vector3(0, 2, 0));
 		Engine.Frame();
 		Assert.Equal(new Vector3(0, 2, 0), part.transform.position);
-		Engine.MouseUp();
-		Engine.Frame();
+		Release();
 		Assert.Equal(new Vector3(-3, 0, 0), part.transform.position);
 		Assert.False(point.GetComponent<SpriteRenderer>().enabled);
 
@@ -68,15 +65,12 @@ public class AssemblyTests : EngineTest
 		point.Hand = part.Hand = new GameObject("Hand");
 		point.Frame_Transform2.SetActive(false);
 
-		Engine.MouseTo(part.transform.position);
-		Engine.MouseDown();
-		Engine.Frame();
+		Pick(part.gameObject);
 		Engine.MouseTo(new Vector3(0, 2, 0));
 		Engine.Frame();
 		Assert.Equal(new Vector3(0, 2, 0), part.transform.position);
 		Assert.False(part.Hand.activeSelf);
-		Engine.MouseUp();
-		Engine.Frame();
+		Release();
 		Assert.Equal(new Vector3(-3, 0, 0), part.transform.position);
 		Assert.True(part.Hand.activeSelf);
 
@@ -114,9 +108,7 @@ public class AssemblyTests : EngineTest
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(tasks.Menu_Pannel.activeSelf);
 		Assert.All(tasks.Frame_Transform, p => Assert.True(p.GetComponent<MonoBehaviour>().enabled));
-		Engine.MouseTo(held.transform.position);
-		Engine.MouseDown();
-		Engine.Frame();
+		Pick(held);
 		Engine.MouseTo(new Vector3(2, 3, 0));
 		Engine.Frame();
 		Assert.Equal(new Vector3(2, 3, 0), held.transform.position);

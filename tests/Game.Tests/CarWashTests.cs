@@ -15,34 +15,24 @@ public class CarWashTests : EngineTest
 		public Towel_Timer TowelTimer;
 	}
 
-	/// <summary>A tool the player drags: tagged, a box under the mouse at the spot it snaps back to, hidden until chosen.</summary>
-	static GameObject Tool<T>(string tag, float x, float y) where T : MonoBehaviour
-	{
-		T tool = Place<T>(tag, x, y);
-		tool.gameObject.tag = tag;
-		tool.gameObject.AddComponent<BoxCollider2D>();
-		typeof(T).GetField("Object").SetValue(tool, tool.transform);
-		tool.gameObject.SetActive(false);
-		return tool.gameObject;
-	}
-
 	static Scene Build()
 	{
 		MainCamera();
 		Car_4Tasks wash = Place<Car_4Tasks>("Car_4Tasks");
 		Hide(wash.SpongPannel, wash.Big_SpongPannel, wash.Dryer_Pannel, wash.TowelPannel, wash.Water_Shower_Button);
-		wash.FlushTransform = Tool<DragTransform2>("Flush", 8.16f, -4.3f);
-		DragTransform2 flush = wash.FlushTransform.GetComponent<DragTransform2>();
-		flush.FlushTransform = wash.FlushTransform;
+		// The tools, hidden until chosen.
+		DragTransform2 flush = Tool<DragTransform2>("Flush", 8.16f, -4.3f);
+		wash.FlushTransform = flush.FlushTransform = flush.gameObject;
 		flush.Spong_Pannel_S = wash.SpongPannel;
-		wash.SpongTransform = Tool<DragTransform3>("Sponge", 8.16f, -4.3f);
-		DragTransform3 sponge = wash.SpongTransform.GetComponent<DragTransform3>();
-		sponge.SpongTransform = wash.SpongTransform;
+		DragTransform3 sponge = Tool<DragTransform3>("Sponge", 8.16f, -4.3f);
+		wash.SpongTransform = sponge.SpongTransform = sponge.gameObject;
 		sponge.SpongBig_Pannel_S = wash.Big_SpongPannel;
-		wash.DryerTransform = Tool<DragTransform>("Dryer", 7.391f, -3.74f);
-		wash.TowelTransform = Tool<DragTransform4>("Towel", 7.391f, -3.74f);
-		wash.TowelTransform.GetComponent<DragTransform4>().Tower_U = Six<SpriteRenderer>("Tower_U");
-		wash.TowelTransform.GetComponent<DragTransform4>().Tower_D = Six<SpriteRenderer>("Tower_D");
+		wash.DryerTransform = Tool<DragTransform>("Dryer").gameObject;
+		DragTransform4 towel = Tool<DragTransform4>("Towel");
+		wash.TowelTransform = towel.gameObject;
+		towel.Tower_U = Six<SpriteRenderer>("Tower_U");
+		towel.Tower_D = Six<SpriteRenderer>("Tower_D");
+		Hide(wash.FlushTransform, wash.SpongTransform, wash.DryerTransform, wash.TowelTransform);
 
 		SpongParticel_A_D car = Place<SpongParticel_A_D>("Car");
 		car.transform.localScale = new Vector3(6, 2, 1);
@@ -76,26 +66,12 @@ public class CarWashTests : EngineTest
 		return new Scene { Wash = wash, Car = car, DryerEnter = dryerEnter, DryTimer = dryTimer, TowelTimer = towelTimer };
 	}
 
-	/// <summary>Presses the mouse on a tool.</summary>
-	static void Pick(GameObject tool)
-	{
-		Engine.MouseTo(tool.transform.position);
-		Engine.MouseDown();
-		Engine.Frame();
-	}
-
 	/// <summary>Moves the held mouse to a point and keeps it there for some seconds.</summary>
 	static void MoveTo(float x, float y, float seconds = 0.1f)
 	{
 		Engine.MouseTo(new Vector3(x, y, 0));
 		Engine.Frame();
 		Engine.Run(seconds);
-	}
-
-	static void Release()
-	{
-		Engine.MouseUp();
-		Engine.Frame();
 	}
 
 	[Fact]

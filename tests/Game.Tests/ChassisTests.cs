@@ -4,26 +4,6 @@ using Xunit;
 /// <summary>J20: chassis repair (car 3) — spray, wrench, weld, scrape, hammer, brush.</summary>
 public class ChassisTests : EngineTest
 {
-	/// <summary>A drag tool at its home spot: a small trigger box with the tag its spots look for.</summary>
-	static T Tool<T>(string tag) where T : MonoBehaviour
-	{
-		T tool = Place<T>(tag + " tool", 7.391f, -3.74f);
-		tool.gameObject.tag = tag;
-		tool.transform.localScale = new Vector3(0.1f, 0.1f, 1);
-		tool.gameObject.AddComponent<BoxCollider2D>().isTrigger = true;
-		return tool;
-	}
-
-	/// <summary>A spot on the car: a small box (off until the spot before it is done) and its animator.</summary>
-	static T Spot<T>(float x, float y, bool on = false) where T : MonoBehaviour
-	{
-		T spot = Place<T>(typeof(T).Name, x, y);
-		spot.transform.localScale = new Vector3(0.1f, 0.1f, 1);
-		spot.gameObject.AddComponent<BoxCollider2D>().enabled = on;
-		spot.gameObject.AddComponent<Animator>().enabled = false;
-		return spot;
-	}
-
 	/// <summary>Drags the tool onto each spot in turn, waiting for its work: each spot turns itself off and the next on.</summary>
 	static void Visit(GameObject tool, float wait, params MonoBehaviour[] spots)
 	{
@@ -95,12 +75,11 @@ public class ChassisTests : EngineTest
 	public void J20_SprayOnItsFourSpotsOpensTheWrench()
 	{
 		MainCamera();
-		SprayTransform spray = Tool<SprayTransform>("Spray1");
-		spray.Object = spray.transform;
-		Rust_RemoverSpray spot1 = Spot<Rust_RemoverSpray>(-1.030029f, 1.109985f, true);
-		Rust_RemoverSpray2 spot2 = Spot<Rust_RemoverSpray2>(6f, 1.109985f);
-		Rust_RemoverSpray3 spot3 = Spot<Rust_RemoverSpray3>(-0.5f, -1.820007f);
-		Rust_RemoverSpray_4 spot4 = Spot<Rust_RemoverSpray_4>(3f, -1f);
+		SprayTransform spray = Tool<SprayTransform>("Spray1", small: true);
+		Rust_RemoverSpray spot1 = Spot<Rust_RemoverSpray>(-1.030029f, 1.109985f, small: true);
+		Rust_RemoverSpray2 spot2 = Spot<Rust_RemoverSpray2>(6f, 1.109985f, on: false, small: true);
+		Rust_RemoverSpray3 spot3 = Spot<Rust_RemoverSpray3>(-0.5f, -1.820007f, on: false, small: true);
+		Rust_RemoverSpray_4 spot4 = Spot<Rust_RemoverSpray_4>(3f, -1f, on: false, small: true);
 		spot1.SprayTransform1 = spot2.SprayTransform1 = spot3.SprayTransform1 = spot4.SprayTransform1 = spray.gameObject;
 		spot1.ST = spot2.ST = spot3.ST = spray.transform;
 		spot1.RustCollider = spot2.gameObject;
@@ -121,12 +100,11 @@ public class ChassisTests : EngineTest
 	public void J20_WrenchOnItsFourSpotsOpensTheWeld()
 	{
 		MainCamera();
-		WrenchTransform wrench = Tool<WrenchTransform>("Wrench");
-		wrench.Object = wrench.transform;
-		Wrench spot1 = Spot<Wrench>(-0.5759888f, 1.040009f, true);
-		Wrench2 spot2 = Spot<Wrench2>(6.41803f, 1.070007f);
-		Wrench3 spot3 = Spot<Wrench3>(-0.5999756f, -2.440002f);
-		Wrench_Final last = Spot<Wrench_Final>(3f, -1f);
+		WrenchTransform wrench = Tool<WrenchTransform>("Wrench", small: true);
+		Wrench spot1 = Spot<Wrench>(-0.5759888f, 1.040009f, small: true);
+		Wrench2 spot2 = Spot<Wrench2>(6.41803f, 1.070007f, on: false, small: true);
+		Wrench3 spot3 = Spot<Wrench3>(-0.5999756f, -2.440002f, on: false, small: true);
+		Wrench_Final last = Spot<Wrench_Final>(3f, -1f, on: false, small: true);
 		spot1.WrenchTransform1 = spot2.WrenchTransform1 = spot3.WrenchTransform1 = last.WrenchTransform = wrench.gameObject;
 		spot1.WT = spot2.WT = spot3.WT = wrench.transform;
 		spot1.WrenchCollider = spot2.gameObject;
@@ -145,11 +123,10 @@ public class ChassisTests : EngineTest
 	public void J20_WeldOnItsThreeSpotsOpensTheScrape()
 	{
 		MainCamera();
-		WeldTransform weld = Tool<WeldTransform>("Weld");
-		weld.Object = weld.transform;
-		Weld spot1 = Spot<Weld>(1.25f, -0.1000061f, true);
-		Weld2 spot2 = Spot<Weld2>(6.690002f, -0.5400085f);
-		Weld_Final last = Spot<Weld_Final>(3f, -2f);
+		WeldTransform weld = Tool<WeldTransform>("Weld", small: true);
+		Weld spot1 = Spot<Weld>(1.25f, -0.1000061f, small: true);
+		Weld2 spot2 = Spot<Weld2>(6.690002f, -0.5400085f, on: false, small: true);
+		Weld_Final last = Spot<Weld_Final>(3f, -2f, on: false, small: true);
 		spot1.WeldTransform1 = spot2.WeldTransform1 = last.WeldTransform = weld.gameObject;
 		spot1.WT = spot2.WT = weld.transform;
 		spot1.WeldCollider = spot2.gameObject;
@@ -170,11 +147,10 @@ public class ChassisTests : EngineTest
 	public void J20_ScrapeOnItsThreeSpotsEndsEachDragAndOpensTheHammer()
 	{
 		MainCamera();
-		RustTransform scraper = Tool<RustTransform>("Rust");
-		scraper.Object = scraper.transform;
-		Raigmar spot1 = Spot<Raigmar>(0.4099731f, 0.6099854f, true);
-		Raigmar2 spot2 = Spot<Raigmar2>(5.559998f, 0.5799866f);
-		RaigmarFinal last = Spot<RaigmarFinal>(3f, -2f);
+		RustTransform scraper = Tool<RustTransform>("Rust", small: true);
+		Raigmar spot1 = Spot<Raigmar>(0.4099731f, 0.6099854f, small: true);
+		Raigmar2 spot2 = Spot<Raigmar2>(5.559998f, 0.5799866f, on: false, small: true);
+		RaigmarFinal last = Spot<RaigmarFinal>(3f, -2f, on: false, small: true);
 		spot1.RT = spot2.RT = scraper.transform;
 		spot1.RaigmarCollider = spot2.gameObject;
 		spot2.RaigmarCollider = last.gameObject;
@@ -195,8 +171,7 @@ public class ChassisTests : EngineTest
 			Engine.MouseTo(away);
 			Engine.Frame();
 			Assert.True(Vector3.Distance(away, scraper.transform.position) > 1f);
-			Engine.MouseUp();
-			Engine.Frame();
+			Release();
 		}
 		Assert.True(last.Hammer_Pannel.activeSelf);
 		Assert.False(last.Rust_Ragmar.activeSelf);
@@ -210,9 +185,8 @@ public class ChassisTests : EngineTest
 	{
 		MainCamera();
 		// Car_3Tasks pauses the hammer as a DragTransform, and Dent releases that drag.
-		DragTransform hammer = Tool<DragTransform>("Hammer");
-		hammer.Object = hammer.transform;
-		Dent dent = Spot<Dent>(1.469971f, -0.8399963f, true);
+		DragTransform hammer = Tool<DragTransform>("Hammer", small: true);
+		Dent dent = Spot<Dent>(1.469971f, -0.8399963f, small: true);
 		dent.Hammer_Transform = hammer.gameObject;
 		Hide(dent.Brush_Pannel);
 
@@ -227,11 +201,10 @@ public class ChassisTests : EngineTest
 	public void J20_BrushOnItsThreeSpotsEndsTheLevel()
 	{
 		MainCamera();
-		BrushTransform brush = Tool<BrushTransform>("Brush");
-		brush.Object = brush.transform;
-		Brush spot1 = Spot<Brush>(-0.7000122f, -0.8500061f, true);
-		Brush2 spot2 = Spot<Brush2>(2.799988f, 1.25f);
-		BrushFinal last = Spot<BrushFinal>(5f, -1f);
+		BrushTransform brush = Tool<BrushTransform>("Brush", small: true);
+		Brush spot1 = Spot<Brush>(-0.7000122f, -0.8500061f, small: true);
+		Brush2 spot2 = Spot<Brush2>(2.799988f, 1.25f, on: false, small: true);
+		BrushFinal last = Spot<BrushFinal>(5f, -1f, on: false, small: true);
 		spot1.BrushTransform1 = spot2.BrushTransform1 = last.Brush_Transform = brush.gameObject;
 		spot1.BT = spot2.BT = brush.transform;
 		spot1.BrushCollider = spot2.gameObject;

@@ -56,7 +56,7 @@ public partial class CustomerTests : EngineTest
 	}
 
 	/// <summary>A drag tool's script on the holder the pause controller names, standing at a point.</summary>
-	static T Tool<T>(GameObject holder, float x = 0, float y = 0) where T : MonoBehaviour
+	static T ToolOn<T>(GameObject holder, float x = 0, float y = 0) where T : MonoBehaviour
 	{
 		holder.transform.position = new Vector3(x, y, 0);
 		return Engine.Blanks(holder.AddComponent<T>());
@@ -75,8 +75,8 @@ public partial class CustomerTests : EngineTest
 	{
 		MainCamera();
 		Car1_Task task = Place<Car1_Task>("Car1_Task");
-		DragTransform lifter = Tool<DragTransform>(task.LifterTransform, -2, 0);
-		Behaviour[] tools = { lifter, Tool<ElectricalScrewTransform>(task.ScrewTransform, 2, 0), Tool<CarInflatorTransform>(task.InflatorTransform, 4, 0), Tool<ClickSound>(task.Click_Sound) };
+		DragTransform lifter = ToolOn<DragTransform>(task.LifterTransform, -2, 0);
+		Behaviour[] tools = { lifter, ToolOn<ElectricalScrewTransform>(task.ScrewTransform, 2, 0), ToolOn<CarInflatorTransform>(task.InflatorTransform, 4, 0), ToolOn<ClickSound>(task.Click_Sound) };
 		task.Menu_Pannel.SetActive(false);
 		Engine.Run(0.1f);
 
@@ -107,7 +107,7 @@ public partial class CustomerTests : EngineTest
 		PlayerPrefs.SetInt("B", 1);
 		MainCamera();
 		Car2_Task task = Place<Car2_Task>("Car2_Task");
-		Behaviour[] tools = { Tool<ScrewTransform>(task.Screw), Tool<DragTransform>(task.Scanner), Tool<ClickSound>(task.Click_Sound) };
+		Behaviour[] tools = { ToolOn<ScrewTransform>(task.Screw), ToolOn<DragTransform>(task.Scanner), ToolOn<ClickSound>(task.Click_Sound) };
 		Engine.Run(0.1f);
 		Car2_Task.Back_Key_Functionality = true;
 

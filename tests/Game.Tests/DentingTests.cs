@@ -4,8 +4,6 @@ using Xunit;
 /// <summary>J22: the denting shop (car 5), played with the tools dragged by the mouse.</summary>
 public class DentingTests : EngineTest
 {
-	/// <summary>Where every tool rests before its first spot (its Object's first local position).</summary>
-	static readonly Vector3 Rest = new Vector3(7.391f, -3.74f, 0);
 	/// <summary>The three spots of each stage: hammer holes, brush spots and weld spots share them.</summary>
 	static readonly Vector3[] Points = { new Vector3(-5, 2, 0), new Vector3(-2, 3, 0), new Vector3(-6, -1, 0) };
 	static readonly Vector3 DustPoint = new Vector3(-3, -2, 0);
@@ -47,15 +45,16 @@ public class DentingTests : EngineTest
 		tasks.BrushTransform = d.Brush.gameObject;
 		tasks.WeldTransform = d.Weld.gameObject;
 		tasks.TowelTransform = d.Towel.gameObject;
+		Hide(d.Hammer.gameObject, d.Brush.gameObject, d.Weld.gameObject, d.Towel.gameObject); // until picked
 		Hide(tasks.BrushPannel, tasks.WeldPannel, tasks.TowelPannel, tasks.BrushArrow1, tasks.WeldArrow1, tasks.HammerArrow1);
 		d.Hammers = Place<S_HammerPlayerPrefs>("S_HammerPlayerPrefs").Hammer = Six("Hammer");
 		d.Brushes = Place<S_BrushPlayerPrefs>("S_BrushPlayerPrefs").Brush = Six("Brush");
 		d.Welds = Place<S_WeldPlayerPrefs>("S_WeldPlayerPrefs").Weld = Six("Weld");
 		d.Towels = Place<S_TowerPlayerPrefs>("S_TowerPlayerPrefs").Towel = Six("Towel");
 
-		d.HoleFinal = Spot<S_Hole_F>(Points[2], false);
-		d.Hole2 = Spot<S_Hole2>(Points[1], false);
-		d.Hole1 = Spot<S_Hole1>(Points[0]);
+		d.HoleFinal = Spot<S_Hole_F>(Points[2].x, Points[2].y, false);
+		d.Hole2 = Spot<S_Hole2>(Points[1].x, Points[1].y, false);
+		d.Hole1 = Spot<S_Hole1>(Points[0].x, Points[0].y);
 		d.Hole1.Hammer_Transform = d.Hole2.Hammer_Transform = d.HoleFinal.Hammer_Transform = d.Hammer.gameObject;
 		d.Hole1.Hammer_Object = d.Hole2.Hammer_Object = d.Hammer.transform;
 		d.Hole1.Hammer_Collider_Next = d.Hole2.gameObject;
@@ -67,9 +66,9 @@ public class DentingTests : EngineTest
 		d.HoleFinal.NoNClickable = tasks.Clickable;
 		Hide(d.Hole1.ArrowS, d.Hole2.ArrowS, d.HoleFinal.G, d.HoleFinal.GrayPannel_Hammer, d.HoleFinal.W);
 
-		d.BrushFinal = Spot<S_Brush_F>(Points[2], false);
-		d.BrushSpot2 = Spot<S_Brush2>(Points[1], false);
-		d.BrushSpot1 = Spot<S_Brush>(Points[0]);
+		d.BrushFinal = Spot<S_Brush_F>(Points[2].x, Points[2].y, false);
+		d.BrushSpot2 = Spot<S_Brush2>(Points[1].x, Points[1].y, false);
+		d.BrushSpot1 = Spot<S_Brush>(Points[0].x, Points[0].y);
 		d.BrushSpot1.BrushTransform = d.BrushSpot2.BrushTransform = d.BrushFinal.Brush_Transform = d.Brush.gameObject;
 		d.BrushSpot1.BT = d.BrushSpot2.BT = d.Brush.transform;
 		d.BrushSpot1.BrushCollider = d.BrushSpot2.gameObject;
@@ -80,14 +79,14 @@ public class DentingTests : EngineTest
 		d.BrushFinal.Weld_Pannel = tasks.WeldPannel;
 		Hide(d.BrushSpot1.ArrowS, d.BrushSpot2.ArrowS, d.BrushFinal.G, d.BrushFinal.GrayPannel_BrushSpray, d.BrushFinal.Weld_W);
 
-		d.Dust = Spot<TowerEnter2>(DustPoint, false, true);
+		d.Dust = Spot<TowerEnter2, PolygonCollider2D>(DustPoint.x, DustPoint.y, false);
 		d.Timer = d.Dust.Towel_Timer.AddComponent<Towel_Timer>();
 		Engine.Blanks(d.Timer).enabled = false;
 		d.Timer.Towel_Transform = d.Towel.gameObject;
 		Hide(d.Timer.Stars, d.Timer.End_Characters);
-		d.WeldFinal = Spot<S_Weld_F2>(Points[2], false);
-		d.WeldSpot2 = Spot<S_Weld2>(Points[1], false);
-		d.WeldSpot1 = Spot<S_Weld1>(Points[0]);
+		d.WeldFinal = Spot<S_Weld_F2>(Points[2].x, Points[2].y, false);
+		d.WeldSpot2 = Spot<S_Weld2>(Points[1].x, Points[1].y, false);
+		d.WeldSpot1 = Spot<S_Weld1>(Points[0].x, Points[0].y);
 		d.WeldSpot1.WeldTransform = d.WeldSpot2.WeldTransform1 = d.WeldFinal.WeldTransform = d.Weld.gameObject;
 		d.WeldSpot1.WT = d.WeldSpot2.WT = d.Weld.transform;
 		d.WeldSpot1.WeldCollider = d.WeldSpot2.gameObject;
@@ -99,28 +98,6 @@ public class DentingTests : EngineTest
 		d.WeldFinal.DustCollider = d.Dust.gameObject;
 		Hide(d.WeldSpot1.ArrowS, d.WeldSpot2.ArrowS, d.WeldFinal.G, d.WeldFinal.GrayPannel_Weld, d.WeldFinal.W);
 		return d;
-	}
-
-	/// <summary>A drag tool with its tag, resting at its first spot, hidden until it is picked.</summary>
-	static T Tool<T>(string tag) where T : MonoBehaviour
-	{
-		T tool = Place<T>(tag, Rest.x, Rest.y);
-		tool.gameObject.tag = tag;
-		tool.gameObject.AddComponent<BoxCollider2D>();
-		typeof(T).GetField("Object").SetValue(tool, tool.transform);
-		tool.gameObject.SetActive(false);
-		return tool;
-	}
-
-	/// <summary>A trigger spot with its own animator; a closed spot's collider waits for the stage before it.</summary>
-	static T Spot<T>(Vector3 at, bool open = true, bool polygon = false) where T : MonoBehaviour
-	{
-		T spot = Place<T>(typeof(T).Name, at.x, at.y);
-		Collider2D collider = polygon ? spot.gameObject.AddComponent<PolygonCollider2D>() : spot.gameObject.AddComponent<BoxCollider2D>();
-		collider.isTrigger = true;
-		collider.enabled = open;
-		spot.gameObject.AddComponent<Animator>().enabled = false;
-		return spot;
 	}
 
 	[Fact]

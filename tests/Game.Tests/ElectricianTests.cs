@@ -4,33 +4,12 @@ using Xunit;
 /// <summary>J19: the electrician (car 2) — scanner, wires, manual screws, bulbs.</summary>
 public class ElectricianTests : EngineTest
 {
-	static readonly Vector3 Home = new Vector3(7.391f, -3.74f, 0);
-
-	/// <summary>A drag tool at its home spot: a small trigger box with the tag its spots look for.</summary>
-	static T Tool<T>(string tag, float x, float y) where T : MonoBehaviour
-	{
-		T tool = Place<T>(tag + " tool", x, y);
-		tool.gameObject.tag = tag;
-		tool.transform.localScale = new Vector3(0.1f, 0.1f, 1);
-		tool.gameObject.AddComponent<BoxCollider2D>().isTrigger = true;
-		return tool;
-	}
-
-	/// <summary>A spot the tool is dragged onto: a small box of the collider type its script switches.</summary>
-	static T Spot<T, C>(float x, float y, bool on = true) where T : MonoBehaviour where C : Collider2D
-	{
-		T spot = Place<T>(typeof(T).Name, x, y);
-		spot.transform.localScale = new Vector3(0.1f, 0.1f, 1);
-		spot.gameObject.AddComponent<C>().enabled = on;
-		return spot;
-	}
-
 	[Fact]
 	public void J19_ScannerOnItsSpotShowsTheWires()
 	{
 		MainCamera();
-		ScannerScript scanner = Tool<ScannerScript>("Scanner", Home.x, Home.y);
-		Scanner1 spot = Spot<Scanner1, BoxCollider2D>(0, 0);
+		ScannerScript scanner = Tool<ScannerScript>("Scanner", small: true);
+		Scanner1 spot = Spot<Scanner1>(0, 0, small: true);
 		spot.Scanner_Transform = scanner.gameObject;
 		Hide(spot.Scanner1_P, spot.Electrical_Connnection_1, spot.Scanner2W);
 
@@ -52,17 +31,17 @@ public class ElectricianTests : EngineTest
 	public void J19_WiresOnTheirSocketsOpenTheScrewStage()
 	{
 		MainCamera();
-		Drag_TransformElectricWires green = Tool<Drag_TransformElectricWires>("G", -6, 3);
-		green.Object = green.transform; green.a = -6; green.b = 3;
-		Drag_TransformElectricWires2 red = Tool<Drag_TransformElectricWires2>("R", -6, 0);
-		red.Object = red.transform; red.a = -6; red.b = 0;
-		Drag_TransformElectricWires3 purple = Tool<Drag_TransformElectricWires3>("P", -6, -3);
-		purple.Object = purple.transform; purple.a = -6; purple.b = -3;
-		ElectricalPoint1 greenSocket = Spot<ElectricalPoint1, CapsuleCollider2D>(2, 3);
+		Drag_TransformElectricWires green = Tool<Drag_TransformElectricWires>("G", -6, 3, small: true);
+		green.a = -6; green.b = 3;
+		Drag_TransformElectricWires2 red = Tool<Drag_TransformElectricWires2>("R", -6, 0, small: true);
+		red.a = -6; red.b = 0;
+		Drag_TransformElectricWires3 purple = Tool<Drag_TransformElectricWires3>("P", -6, -3, small: true);
+		purple.a = -6; purple.b = -3;
+		ElectricalPoint1 greenSocket = Spot<ElectricalPoint1, CapsuleCollider2D>(2, 3, small: true);
 		greenSocket.GreenTransform = green.gameObject;
-		ElectricalPoint2 redSocket = Spot<ElectricalPoint2, CapsuleCollider2D>(2, 0);
+		ElectricalPoint2 redSocket = Spot<ElectricalPoint2, CapsuleCollider2D>(2, 0, small: true);
 		redSocket.RedTransform = red.gameObject;
-		ElectricalPoint3_1 purpleSocket = Spot<ElectricalPoint3_1, CapsuleCollider2D>(2, -3);
+		ElectricalPoint3_1 purpleSocket = Spot<ElectricalPoint3_1, CapsuleCollider2D>(2, -3, small: true);
 		purpleSocket.PurpleTransform = purple.gameObject;
 		purpleSocket.WireValue = 3;
 		Hide(greenSocket.G_Connected, redSocket.R_Connected, purpleSocket.P_Connected, purpleSocket.SccrewPannel, purpleSocket.MenuButton);
@@ -100,18 +79,17 @@ public class ElectricianTests : EngineTest
 	public void J19_ScrewsOutAndBackInEndTheLevel()
 	{
 		MainCamera();
-		ScrewTransform driver = Tool<ScrewTransform>("Mannual_Screw", Home.x, Home.y);
-		driver.Object = driver.transform;
+		ScrewTransform driver = Tool<ScrewTransform>("Mannual_Screw", small: true);
 		Car2_Task car = Place<Car2_Task>("Car2_Task");
 		car.Screw = driver.gameObject;
-		Screw1 screwOut1 = Spot<Screw1, PolygonCollider2D>(4.468994f, -1.972992f);
-		Screw2 screwOut2 = Spot<Screw2, PolygonCollider2D>(5.534973f, -2.588013f, false);
-		Screw3 screwOut3 = Spot<Screw3, PolygonCollider2D>(0.3200073f, -1.98999f, false);
-		Screw4 lastScrew = Spot<Screw4, PolygonCollider2D>(2.5f, 0.5f, false);
+		Screw1 screwOut1 = Spot<Screw1, PolygonCollider2D>(4.468994f, -1.972992f, small: true);
+		Screw2 screwOut2 = Spot<Screw2, PolygonCollider2D>(5.534973f, -2.588013f, on: false, small: true);
+		Screw3 screwOut3 = Spot<Screw3, PolygonCollider2D>(0.3200073f, -1.98999f, on: false, small: true);
+		Screw4 lastScrew = Spot<Screw4, PolygonCollider2D>(2.5f, 0.5f, on: false, small: true);
 		Screw4End lastScrewIn = Engine.Blanks(lastScrew.gameObject.AddComponent<Screw4End>());
-		Screw1End screwIn1 = Spot<Screw1End, PolygonCollider2D>(4.468994f, -2.170013f);
-		Screw2End screwIn2 = Spot<Screw2End, PolygonCollider2D>(5.534973f, -2.809998f, false);
-		Screw3End screwIn3 = Spot<Screw3End, PolygonCollider2D>(0.3200073f, -2.173004f, false);
+		Screw1End screwIn1 = Spot<Screw1End, PolygonCollider2D>(4.468994f, -2.170013f, small: true);
+		Screw2End screwIn2 = Spot<Screw2End, PolygonCollider2D>(5.534973f, -2.809998f, on: false, small: true);
+		Screw3End screwIn3 = Spot<Screw3End, PolygonCollider2D>(0.3200073f, -2.173004f, on: false, small: true);
 		lastScrewIn.enabled = screwIn2.enabled = screwIn3.enabled = false;
 		screwOut1.Screw_P_Collider2D = screwOut2.gameObject;
 		screwOut2.Screw_P_Collider2D = screwOut3.gameObject;
@@ -129,7 +107,7 @@ public class ElectricianTests : EngineTest
 		Drag(driver.gameObject, screwIn1.transform.position);
 		Engine.Run(2f);
 		Assert.True(screwIn1.GetComponent<PolygonCollider2D>().enabled);
-		Assert.Equal(Home, driver.transform.position);
+		Assert.Equal(Rest, driver.transform.position);
 
 		foreach (MonoBehaviour bolt in new MonoBehaviour[] { screwOut1, screwOut2, screwOut3 })
 		{
@@ -151,7 +129,7 @@ public class ElectricianTests : EngineTest
 		car.Bulb_1();
 		Engine.Frame();
 		Assert.True(driver.gameObject.activeSelf);
-		Assert.Equal(Home, driver.transform.position);
+		Assert.Equal(Rest, driver.transform.position);
 
 		foreach (MonoBehaviour bolt in new MonoBehaviour[] { screwIn1, screwIn2, screwIn3 })
 		{

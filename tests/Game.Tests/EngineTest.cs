@@ -37,25 +37,74 @@ public abstract class EngineTest
 		Engine.Frame();
 		Engine.MouseDown();
 		Engine.Frame();
+		Glide(tool, to);
+		Engine.Run(hold);
+		Release();
+	}
+
+	/// <summary>Presses the mouse on an object and releases it at once.</summary>
+	protected static void Click(GameObject target)
+	{
+		Pick(target);
+		Release();
+	}
+
+	/// <summary>Presses the mouse on an object for one frame; the mouse stays down.</summary>
+	protected static void Pick(GameObject target)
+	{
+		Engine.MouseTo(target.transform.position);
+		Engine.MouseDown();
+		Engine.Frame();
+	}
+
+	/// <summary>Moves the held mouse from an object's place to a point over five frames.</summary>
+	protected static void Glide(GameObject tool, Vector3 to)
+	{
 		Vector3 from = tool.transform.position;
 		for (int i = 1; i <= 5; i++)
 		{
 			Engine.MouseTo(from + (to - from) * (i / 5f));
 			Engine.Frame();
 		}
-		Engine.Run(hold);
+	}
+
+	/// <summary>Releases the mouse for one frame.</summary>
+	protected static void Release()
+	{
 		Engine.MouseUp();
 		Engine.Frame();
 	}
 
-	/// <summary>Presses the mouse on an object and releases it at once.</summary>
-	protected static void Click(GameObject target)
+	/// <summary>Where the drag tools rest: DragTransform and its kin snap their Object back there.</summary>
+	protected static readonly Vector3 Rest = new Vector3(7.391f, -3.74f, 0);
+
+	/// <summary>A drag tool at a point (Rest unless told): tagged, a box (small: a tenth-size trigger), its Object, if any, itself.</summary>
+	protected static T Tool<T>(string tag, float x = 7.391f, float y = -3.74f, bool small = false) where T : MonoBehaviour
 	{
-		Engine.MouseTo(target.transform.position);
-		Engine.MouseDown();
-		Engine.Frame();
-		Engine.MouseUp();
-		Engine.Frame();
+		T tool = Place<T>(tag, x, y);
+		tool.gameObject.tag = tag;
+		if (small) tool.transform.localScale = new Vector3(0.1f, 0.1f, 1);
+		tool.gameObject.AddComponent<BoxCollider2D>().isTrigger = small;
+		typeof(T).GetField("Object")?.SetValue(tool, tool.transform);
+		return tool;
+	}
+
+	/// <summary>A drop spot at a point, with a stopped Animator and a collider C (on unless told): a trigger, or if small a tenth-size plain one.</summary>
+	protected static T Spot<T, C>(float x, float y, bool on = true, bool small = false) where T : MonoBehaviour where C : Collider2D
+	{
+		T spot = Place<T>(typeof(T).Name, x, y);
+		if (small) spot.transform.localScale = new Vector3(0.1f, 0.1f, 1);
+		C collider = spot.gameObject.AddComponent<C>();
+		collider.isTrigger = !small;
+		collider.enabled = on;
+		spot.gameObject.AddComponent<Animator>().enabled = false;
+		return spot;
+	}
+
+	/// <summary>A drop spot as Spot&lt;T, C&gt; builds it, with a box collider.</summary>
+	protected static T Spot<T>(float x, float y, bool on = true, bool small = false) where T : MonoBehaviour
+	{
+		return Spot<T, BoxCollider2D>(x, y, on, small);
 	}
 
 	/// <summary>Presses a key for one frame.</summary>

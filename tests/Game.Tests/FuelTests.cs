@@ -4,8 +4,6 @@ using Xunit;
 /// <summary>J24: fuel and oil (car 7), played with the tools dragged by the mouse.</summary>
 public class FuelTests : EngineTest
 {
-	/// <summary>Where every tool rests (DragTransform snaps its Object back there).</summary>
-	static readonly Vector3 Rest = new Vector3(7.391f, -3.74f, 0);
 	static readonly Vector3 TrayPoint = new Vector3(-5, 2, 0), PipePoint = new Vector3(-2, 3, 0), CapPoint = new Vector3(-6, -1, 0),
 		BottlePoint = new Vector3(1, 3, 0), FuelPoint = new Vector3(-3, -3, 0);
 
@@ -30,11 +28,11 @@ public class FuelTests : EngineTest
 		MainCamera();
 		Fuel f = new Fuel { Tasks = Place<Car7Tasks>("Car7Tasks") };
 		Car7Tasks tasks = f.Tasks;
-		f.Tray = Tool("Tray");
-		f.Pipe = Tool("Pipe");
-		f.Cap = Tool("Cap");
-		f.Bottle = Tool("Bottle");
-		f.Filler = Tool("Fuel");
+		f.Tray = Tool<DragTransform>("Tray");
+		f.Pipe = Tool<DragTransform>("Pipe");
+		f.Cap = Tool<DragTransform>("Cap");
+		f.Bottle = Tool<DragTransform>("Bottle");
+		f.Filler = Tool<DragTransform>("Fuel");
 		Hide(f.Pipe.gameObject, f.Cap.gameObject, f.Bottle.gameObject, f.Filler.gameObject, tasks.BottlePannel, tasks.FuelFillerPannel, tasks.Clickable);
 		tasks.TrayTransform = f.Tray.gameObject;
 		tasks.PipeTransform = f.Pipe.gameObject;
@@ -44,7 +42,7 @@ public class FuelTests : EngineTest
 		f.Bottles = Place<Bottle_PlayerPrefs>("Bottle_PlayerPrefs").Bottle = Six("Bottle");
 		f.Fillers = Place<FuelFillerPlayerPrefs>("FuelFillerPlayerPrefs").FuelFiller = Six("FuelFiller");
 
-		f.TraySpot = Spot<CheckTray>(TrayPoint);
+		f.TraySpot = Spot<CheckTray>(TrayPoint.x, TrayPoint.y);
 		f.TraySpot.Tray_Transform = f.Tray.gameObject;
 		f.TraySpot.Pipe_Transform = f.Pipe.gameObject;
 		Hide(f.TraySpot.Tray_Dummy, f.TraySpot.Arrow2, f.TraySpot.Tray_G, f.TraySpot.Pipe_W);
@@ -55,19 +53,19 @@ public class FuelTests : EngineTest
 		f.OilTimer.PressOilChecker = f.Checker.gameObject;
 		f.OilTimer.Press_Hold = f.Checker.Press_Hold;
 		f.OilTimer.CapTransform = f.Cap.gameObject;
-		f.PipeSpot = Spot<CheckPipe>(PipePoint);
+		f.PipeSpot = Spot<CheckPipe>(PipePoint.x, PipePoint.y);
 		f.PipeSpot.Pipe_Transform = f.Pipe.gameObject;
 		f.PipeSpot.Arrow1 = f.TraySpot.Arrow2;
 		f.PipeSpot.Press_Hold = f.Checker.Press_Hold;
 		f.PipeSpot.OIL_Change_Button = f.Checker.gameObject;
 		Hide(f.Checker.gameObject, f.Checker.Press_Hold, f.PipeSpot.Pipe_Dummy, f.PipeSpot.Pipe_G, f.PipeSpot.Cap_W);
 
-		f.CapSpot = Spot<PointCap>(CapPoint);
+		f.CapSpot = Spot<PointCap>(CapPoint.x, CapPoint.y);
 		f.OilTimer.PointCap = f.CapSpot.gameObject;
 		f.CapSpot.Cap_Transform = f.Cap.gameObject;
 		f.CapSpot.BottlePannel = tasks.BottlePannel;
 		f.CapSpot.NonClickable = tasks.Clickable;
-		f.BottleSpot = Spot<BottleCollider>(BottlePoint, true);
+		f.BottleSpot = Spot<BottleCollider, PolygonCollider2D>(BottlePoint.x, BottlePoint.y);
 		f.CapSpot.BottleCollider = f.BottleSpot.gameObject;
 		Hide(f.CapSpot.gameObject, f.CapSpot.Open, f.CapSpot.Cap_G, f.CapSpot.Bottle_W);
 
@@ -76,7 +74,7 @@ public class FuelTests : EngineTest
 		f.BottleSpot.NonClickable = tasks.Clickable;
 		Hide(f.BottleSpot.gameObject, f.BottleSpot.Bottle, f.BottleSpot.BottleFillPannel, f.BottleSpot.BW, f.BottleSpot.FuelFilling_W);
 
-		f.Nozzle = Spot<CheckFuel>(FuelPoint);
+		f.Nozzle = Spot<CheckFuel>(FuelPoint.x, FuelPoint.y);
 		f.Meter = Engine.Blanks(f.Nozzle.gameObject.AddComponent<MeterTimer>());
 		f.Meter.enabled = false;
 		f.Meter.Sound = f.Nozzle.Sound;
@@ -86,25 +84,6 @@ public class FuelTests : EngineTest
 		f.Meter.ShowObjects = f.BottleSpot.ShowObjects;
 		Hide(f.Nozzle.L, f.Nozzle.Sound, f.Nozzle.Petrol, f.Meter.Stars, f.Meter.Characters, f.Meter.End_Characters);
 		return f;
-	}
-
-	/// <summary>A drag tool with its tag, resting at its spot.</summary>
-	static DragTransform Tool(string tag)
-	{
-		DragTransform tool = Place<DragTransform>(tag, Rest.x, Rest.y);
-		tool.gameObject.tag = tag;
-		tool.gameObject.AddComponent<BoxCollider2D>();
-		tool.Object = tool.transform;
-		return tool;
-	}
-
-	/// <summary>A trigger spot (the bottle's is a polygon).</summary>
-	static T Spot<T>(Vector3 at, bool polygon = false) where T : MonoBehaviour
-	{
-		T spot = Place<T>(typeof(T).Name, at.x, at.y);
-		Collider2D collider = polygon ? spot.gameObject.AddComponent<PolygonCollider2D>() : spot.gameObject.AddComponent<BoxCollider2D>();
-		collider.isTrigger = true;
-		return spot;
 	}
 
 	[Fact]

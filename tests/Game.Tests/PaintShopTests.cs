@@ -93,9 +93,7 @@ public class PaintShopTests : EngineTest
 		DragTransform5 gun = PaintGun();
 		Paint_TriggerEnter part = Part<Paint_TriggerEnter>(-4f);
 		Engine.Frame();
-		Engine.MouseTo(gun.transform.position);
-		Engine.MouseDown();
-		Engine.Frame();
+		Pick(gun.gameObject);
 
 		Engine.MouseTo(part.transform.position);
 		Engine.Run(0.1f);

@@ -10,7 +10,7 @@ using Xunit;
 public class TyreShopTests : EngineTest
 {
 	static readonly Vector3 LeftTyre = new Vector3(-6, -1, 0), RightTyre = new Vector3(-2, -1, 0);
-	static readonly Vector3 ToolRest = new Vector3(7.391f, -3.74f, 0), ScrewSlot1 = new Vector3(1.289978f, -3.039001f, 0);
+	static readonly Vector3 ScrewSlot1 = new Vector3(1.289978f, -3.039001f, 0);
 
 	// The task display and the jack-down button, shared by the stages as in the scene.
 	readonly GameObject display, jackDown;
@@ -29,25 +29,6 @@ public class TyreShopTests : EngineTest
 		return go;
 	}
 
-	/// <summary>A draggable tool: the script on a tagged object with a collider, at its rest spot.</summary>
-	static T Tool<T>(string name, string tag, GameObject pannel) where T : MonoBehaviour
-	{
-		T tool = Place<T>(name, ToolRest.x, ToolRest.y);
-		tool.gameObject.tag = tag;
-		tool.gameObject.AddComponent<BoxCollider2D>();
-		if (pannel != null) tool.transform.SetParent(pannel.transform);
-		return tool;
-	}
-
-	/// <summary>A spot the tools are dropped on: the script on an object with a trigger box.</summary>
-	static T Spot<T>(string name, float x, float y, bool shown = true) where T : MonoBehaviour
-	{
-		T spot = Place<T>(name, x, y);
-		spot.gameObject.AddComponent<BoxCollider2D>().isTrigger = true;
-		spot.gameObject.SetActive(shown);
-		return spot;
-	}
-
 	/// <summary>The lifter tool and its point under the car, the jack's lifter (shown once placed) and its stop.</summary>
 	(DragTransform tool, Point_OffLift_On point, GameObject jack, Stop_Jack stop) Lift()
 	{
@@ -58,13 +39,13 @@ public class TyreShopTests : EngineTest
 		jack.AddComponent<BoxCollider2D>();
 		jack.transform.position = new Vector3(0, -3, 0);
 		jack.SetActive(false);
-		Point_OffLift_On point = Spot<Point_OffLift_On>("Point_Off_Lift", 0, -3);
+		Point_OffLift_On point = Spot<Point_OffLift_On>(0, -3);
 		point.Point_Off_Lift = point.gameObject;
 		point.CarLiftTransform = tool.gameObject;
 		point.CarLift = jack;
 		point.DisplayPannel = display;
 		point.Press_Button.SetActive(false);
-		Stop_Jack stop = Spot<Stop_Jack>("Stop_Jack", 0, 1);
+		Stop_Jack stop = Spot<Stop_Jack>(0, 1);
 		stop.DisplayPannel = display;
 		stop.Press_Button = point.Press_Button;
 		return (tool, point, jack, stop);
@@ -73,12 +54,13 @@ public class TyreShopTests : EngineTest
 	/// <summary>The electric screwdriver and the four screw points; each point shows the next.</summary>
 	static (ElectricalScrewTransform tool, PointL1 l1, PointR1 r1, PointL2 l2, PointR2 r2) Screws(GameObject pannel)
 	{
-		ElectricalScrewTransform tool = Tool<ElectricalScrewTransform>("ScrewTransform", "Screw", pannel);
-		tool.Object = tool.transform;
-		PointL1 l1 = Spot<PointL1>("PointL1", -6, 3);
-		PointR1 r1 = Spot<PointR1>("PointR1", -2, 3, false);
-		PointL2 l2 = Spot<PointL2>("PointL2", 2, 3, false);
-		PointR2 r2 = Spot<PointR2>("PointR2", 6, 3, false);
+		ElectricalScrewTransform tool = Tool<ElectricalScrewTransform>("Screw");
+		if (pannel != null) tool.transform.SetParent(pannel.transform);
+		PointL1 l1 = Spot<PointL1>(-6, 3);
+		PointR1 r1 = Spot<PointR1>(-2, 3);
+		PointL2 l2 = Spot<PointL2>(2, 3);
+		PointR2 r2 = Spot<PointR2>(6, 3);
+		Hide(r1.gameObject, l2.gameObject, r2.gameObject);
 		l1.PointR1 = r1.gameObject;
 		l2.PointR1 = r2.gameObject;
 		l1.ScrewTransform = r1.ScrewTransform = l2.ScrewTransform = r2.ScrewTransform = tool.gameObject;
@@ -90,8 +72,8 @@ public class TyreShopTests : EngineTest
 	/// <summary>The pump and the two tyres, each tyre's timer off until the pump is held on it.</summary>
 	(CarInflatorTransform pump, CarTyreTimerL left, CarTyreTimerR right) Pump(GameObject pannel)
 	{
-		CarInflatorTransform pump = Tool<CarInflatorTransform>("InflatorTransform", "Inflator", pannel);
-		pump.Object = pump.transform;
+		CarInflatorTransform pump = Tool<CarInflatorTransform>("Inflator");
+		if (pannel != null) pump.transform.SetParent(pannel.transform);
 		pump.InflatorTransform = pump.gameObject;
 		pump.Inflator = Six("Inflator");
 		pump.InflatorBody = Six("InflatorBody");
@@ -103,8 +85,8 @@ public class TyreShopTests : EngineTest
 		Hide(left.Green, left.Warning, left.Red, right.Green, right.Warning, right.Red, left.TyrePannel1);
 		pump.Inflator_LeftTyre = left.gameObject;
 		pump.Inflator_RightTyre = right.gameObject;
-		Spot<CarTyreCheckL>("TyreL", LeftTyre.x, LeftTyre.y).CarInflatorAir = left.gameObject;
-		Spot<CarTyreCheckR>("TyreR", RightTyre.x, RightTyre.y).CarInflatorAir = right.gameObject;
+		Spot<CarTyreCheckL>(LeftTyre.x, LeftTyre.y).CarInflatorAir = left.gameObject;
+		Spot<CarTyreCheckR>(RightTyre.x, RightTyre.y).CarInflatorAir = right.gameObject;
 		return (pump, left, right);
 	}
 
@@ -129,15 +111,8 @@ public class TyreShopTests : EngineTest
 	/// </summary>
 	static int Hold(GameObject tool, Vector3 to, Func<bool> done, Func<int> count)
 	{
-		Engine.MouseTo(tool.transform.position);
-		Engine.MouseDown();
-		Engine.Frame();
-		Vector3 from = tool.transform.position;
-		for (int i = 1; i <= 5; i++)
-		{
-			Engine.MouseTo(from + (to - from) * (i / 5f));
-			Engine.Frame();
-		}
+		Pick(tool);
+		Glide(tool, to);
 		int before = count();
 		for (int i = 0; i < 500 && !done(); i++)
 		{
@@ -146,12 +121,6 @@ public class TyreShopTests : EngineTest
 		}
 		Assert.True(done());
 		return before;
-	}
-
-	static void Release()
-	{
-		Engine.MouseUp();
-		Engine.Frame();
 	}
 
 	/// <summary>Moves an object frame by frame, as the jack's animations move its lifter.</summary>
@@ -175,7 +144,7 @@ public class TyreShopTests : EngineTest
 		var tyres = Pump(inflatorPannel);
 		lift.stop.ScrewPannel = screwPannel;
 		screws.r2.InflatorPannel = inflatorPannel;
-		JackEnd end = Spot<JackEnd>("JackEnd", 0, -6);
+		JackEnd end = Spot<JackEnd>(0, -6);
 		end.DisplayPannel = display;
 		end.PressDown = jackDown;
 		end.CharactersEnd.SetActive(false);
@@ -200,7 +169,7 @@ public class TyreShopTests : EngineTest
 		Unscrew(screws.tool, screws.r1);
 		Assert.True(screws.r1.TyreButton.activeSelf);
 		Assert.False(screws.tool.gameObject.activeSelf);
-		Assert.Equal(ToolRest, screws.tool.transform.position);
+		Assert.Equal(Rest, screws.tool.transform.position);
 		// The tyre button's wheel change (scene animations) brings back the screwdriver and the
 		// second left point.
 		Show(screws.tool.gameObject, screws.l2.gameObject);
@@ -216,7 +185,7 @@ public class TyreShopTests : EngineTest
 		Release();
 		Engine.Run(1.5f);
 		Assert.False(display.activeSelf);
-		Assert.Equal(ToolRest, tyres.pump.transform.position);
+		Assert.Equal(Rest, tyres.pump.transform.position);
 		Assert.Equal(32, Hold(tyres.pump.gameObject, RightTyre, () => tyres.right.Green.activeSelf, () => CarTyreTimerR.Seconds));
 		Assert.Equal(33, CarTyreTimerR.Seconds);
 		Assert.True(tyres.left.Green.activeSelf);
@@ -293,7 +262,7 @@ public class TyreShopTests : EngineTest
 		Engine.Run(0.7f);
 		Assert.False(wheelPannel.activeSelf);
 		Assert.Equal(new[] { 2 }, Shown(wheels.Wheel));
-		Assert.Equal(ToolRest, tyres.pump.transform.position);
+		Assert.Equal(Rest, tyres.pump.transform.position);
 
 		Assert.Equal(32, Hold(tyres.pump.gameObject, LeftTyre, () => tyres.left.Green.activeSelf, () => CarTyreTimerL.Seconds));
 		Assert.True(CarInflatorTransform.TyreL_Air_Check);
