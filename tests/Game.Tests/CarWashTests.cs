@@ -44,12 +44,7 @@ public class CarWashTests : EngineTest
 		DryerEnter dryerEnter = Engine.Blanks(car.gameObject.AddComponent<DryerEnter>());
 		TowerEnter towerEnter = Engine.Blanks(car.gameObject.AddComponent<TowerEnter>());
 		for (int i = 0; i < 10; i++)
-		{
-			FlushCheck spot = Place<FlushCheck>("FlushSpot" + i, -4.5f + i, 0);
-			spot.transform.localScale = new Vector3(0.4f, 0.4f, 1);
-			spot.gameObject.AddComponent<BoxCollider2D>().isTrigger = true;
-			spot.gameObject.AddComponent<Animator>().enabled = false;
-		}
+			Spot<FlushCheck>(-4.5f + i, 0).transform.localScale = new Vector3(0.4f, 0.4f, 1);
 
 		DryTimer dryTimer = Place<DryTimer>("Dryer_Timer");
 		dryTimer.enabled = false;

@@ -8,10 +8,7 @@ public class PaintShopTests : EngineTest
 	static DragTransform5 PaintGun()
 	{
 		Camera camera = MainCamera();
-		DragTransform5 gun = Place<DragTransform5>("PaintTransform", 7.391f, -4.3f);
-		gun.tag = "Paint";
-		gun.gameObject.AddComponent<BoxCollider2D>();
-		gun.Object = gun.transform;
+		DragTransform5 gun = Tool<DragTransform5>("Paint", 7.391f, -4.3f);
 		gun.mainCam = camera.transform;
 		Hide(gun.NonClickable, gun.PaintDesign_Pannel, gun.PaintDesign_Pannel_W, gun.Paint_Pannel_G);
 		return gun;
@@ -20,9 +17,7 @@ public class PaintShopTests : EngineTest
 	/// <summary>A car part that takes the spray: its trigger box, animator and six spray effects.</summary>
 	static T Part<T>(float x) where T : MonoBehaviour
 	{
-		T part = Place<T>(typeof(T).Name, x, 2f);
-		part.gameObject.AddComponent<Animator>().enabled = false;
-		part.gameObject.AddComponent<BoxCollider2D>().isTrigger = true;
+		T part = Spot<T>(x, 2f);
 		typeof(T).GetField("Spray").SetValue(part, Six("Spray"));
 		return part;
 	}
