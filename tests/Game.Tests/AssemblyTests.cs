@@ -24,14 +24,11 @@ public class AssemblyTests : EngineTest
 		point.W.SetActive(false);
 		point.Stars.SetActive(false);
 
-		Engine.MouseTo(part.transform.position);
-		Engine.MouseDown();
-		Engine.Frame();
+		Pick(part.gameObject);
 		Engine.MouseTo(new Vector3(0, 2, 0));
 		Engine.Frame();
 		Assert.Equal(new Vector3(0, 2, 0), part.transform.position);
-		Engine.MouseUp();
-		Engine.Frame();
+		Release();
 		Assert.Equal(new Vector3(-3, 0, 0), part.transform.position);
 		Assert.False(point.GetComponent<SpriteRenderer>().enabled);
 
@@ -55,7 +52,7 @@ public class AssemblyTests : EngineTest
 		Assert.False(lastPoint.EndCharacter.activeSelf);
 		Engine.Run(1.1f);
 		Assert.True(lastPoint.EndCharacter.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -68,15 +65,12 @@ public class AssemblyTests : EngineTest
 		point.Hand = part.Hand = new GameObject("Hand");
 		point.Frame_Transform2.SetActive(false);
 
-		Engine.MouseTo(part.transform.position);
-		Engine.MouseDown();
-		Engine.Frame();
+		Pick(part.gameObject);
 		Engine.MouseTo(new Vector3(0, 2, 0));
 		Engine.Frame();
 		Assert.Equal(new Vector3(0, 2, 0), part.transform.position);
 		Assert.False(part.Hand.activeSelf);
-		Engine.MouseUp();
-		Engine.Frame();
+		Release();
 		Assert.Equal(new Vector3(-3, 0, 0), part.transform.position);
 		Assert.True(part.Hand.activeSelf);
 
@@ -87,7 +81,7 @@ public class AssemblyTests : EngineTest
 		Assert.False(part.enabled);
 		Assert.True(point.GetComponent<SpriteRenderer>().enabled);
 		Assert.True(point.Frame_Transform2.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -114,13 +108,11 @@ public class AssemblyTests : EngineTest
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(tasks.Menu_Pannel.activeSelf);
 		Assert.All(tasks.Frame_Transform, p => Assert.True(p.GetComponent<MonoBehaviour>().enabled));
-		Engine.MouseTo(held.transform.position);
-		Engine.MouseDown();
-		Engine.Frame();
+		Pick(held);
 		Engine.MouseTo(new Vector3(2, 3, 0));
 		Engine.Frame();
 		Assert.Equal(new Vector3(2, 3, 0), held.transform.position);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -138,12 +130,12 @@ public class AssemblyTests : EngineTest
 		Engine.Run(0.2f);
 		CarAssemblyTasks reloaded = GameObject.Find("CarAssemblyTasks").GetComponent<CarAssemblyTasks>();
 		Assert.NotSame(tasks, reloaded);
-		Assert.Equal(new[] { 0, 1, 0, 0, 0, 0 }, Keys("L_Task"));
-		Assert.Equal(new[] { 0, 1, 0, 0, 0, 0 }, Keys("R_Task"));
+		Assert.Equal(Only(1), Keys("L_Task"));
+		Assert.Equal(Only(1), Keys("R_Task"));
 		Assert.Equal(1, PlayerPrefs.GetInt("StartAssembleProcess"));
 		Assert.Equal("2/6", reloaded.Count_Tasks.text);
-		Assert.Equal(new[] { false, true, false, false, false, false }, System.Array.ConvertAll(reloaded.CarFrame, s => s.activeSelf));
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		Assert.Equal(new[] { 1 }, Shown(reloaded.CarFrame));
+		AssertClean();
 	}
 
 	[Fact]
@@ -163,7 +155,7 @@ public class AssemblyTests : EngineTest
 		Assert.True(reloaded.CarFrame[0].activeSelf);
 		Assert.False(CharacterPlayScript.CheckCompleteFirst);
 		Assert.False(CarAssemblyTasks.Restart_Game);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	/// <summary>A frame part: tagged Frame_Parts, a unit box collider, its drag script.</summary>
@@ -190,25 +182,11 @@ public class AssemblyTests : EngineTest
 		Engine.AddScene("CarAssembly", () =>
 		{
 			CarAssemblyTasks tasks = Place<CarAssemblyTasks>("CarAssemblyTasks");
-			tasks.CarFrame = new GameObject[6];
-			for (int i = 0; i < 6; i++)
-			{
-				tasks.CarFrame[i] = new GameObject("CarFrame_Step" + (i + 1));
-				tasks.CarFrame[i].SetActive(false);
-			}
-			tasks.CarAssembleProcess.SetActive(false);
-			tasks.Start_BG.SetActive(false);
-			tasks.Loading.SetActive(false);
+			tasks.CarFrame = Six("CarFrame_Step", false);
+			Hide(tasks.CarAssembleProcess, tasks.Start_BG, tasks.Loading);
 		});
 		Engine.LoadScene("CarAssembly");
 		Engine.Frame();
 		return GameObject.Find("CarAssemblyTasks").GetComponent<CarAssemblyTasks>();
-	}
-
-	static int[] Keys(string prefix)
-	{
-		int[] values = new int[6];
-		for (int i = 0; i < 6; i++) values[i] = PlayerPrefs.GetInt(prefix + (i + 1));
-		return values;
 	}
 }

@@ -12,12 +12,7 @@ public partial class CustomerTests : EngineTest
 	{
 		MonoBehaviour b = Engine.Blanks((MonoBehaviour)(on ?? new GameObject(script.Name)).AddComponent(script));
 		foreach (FieldInfo f in script.GetFields().Where(f => f.FieldType == typeof(GameObject[])))
-			f.SetValue(b, Enumerable.Range(0, 12).Select(i =>
-			{
-				GameObject go = new GameObject(f.Name + i);
-				go.AddComponent<Animation>();
-				return go;
-			}).ToArray());
+			f.SetValue(b, Animated(f.Name, 12));
 		return b;
 	}
 
@@ -39,7 +34,7 @@ public partial class CustomerTests : EngineTest
 		Select_Level select = Place<Select_Level>("Select_Level");
 		GameObject[] starts = Enumerable.Range(1, 7)
 			.Select(n => (GameObject)typeof(Select_Level).GetField("Level" + n + "_Start").GetValue(select)).ToArray();
-		foreach (GameObject start in starts) start.SetActive(false);
+		Hide(starts);
 		Rig(clip);
 
 		Engine.Run(10f);
@@ -51,17 +46,17 @@ public partial class CustomerTests : EngineTest
 		Assert.Equal(0, PlayerPrefs.GetInt("Splash"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Main"));
 		Assert.True(levels.LevelScene_Pannel.activeSelf);
-		Assert.Equal(Enumerable.Range(1, 7).Select(n => n == level), starts.Select(s => s.activeSelf));
+		Assert.Equal(new[] { level - 1 }, Shown(starts));
 		Assert.Equal(1f, Time.timeScale);
 		// Started once: the flag is cleared, so a later frame leaves the start as the panel set it.
 		starts[level - 1].SetActive(false);
 		Engine.Frame();
 		Assert.False(starts[level - 1].activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	/// <summary>A drag tool's script on the holder the pause controller names, standing at a point.</summary>
-	static T Tool<T>(GameObject holder, float x = 0, float y = 0) where T : MonoBehaviour
+	static T ToolOn<T>(GameObject holder, float x = 0, float y = 0) where T : MonoBehaviour
 	{
 		holder.transform.position = new Vector3(x, y, 0);
 		return Engine.Blanks(holder.AddComponent<T>());
@@ -80,8 +75,8 @@ public partial class CustomerTests : EngineTest
 	{
 		MainCamera();
 		Car1_Task task = Place<Car1_Task>("Car1_Task");
-		DragTransform lifter = Tool<DragTransform>(task.LifterTransform, -2, 0);
-		Behaviour[] tools = { lifter, Tool<ElectricalScrewTransform>(task.ScrewTransform, 2, 0), Tool<CarInflatorTransform>(task.InflatorTransform, 4, 0), Tool<ClickSound>(task.Click_Sound) };
+		DragTransform lifter = ToolOn<DragTransform>(task.LifterTransform, -2, 0);
+		Behaviour[] tools = { lifter, ToolOn<ElectricalScrewTransform>(task.ScrewTransform, 2, 0), ToolOn<CarInflatorTransform>(task.InflatorTransform, 4, 0), ToolOn<ClickSound>(task.Click_Sound) };
 		task.Menu_Pannel.SetActive(false);
 		Engine.Run(0.1f);
 
@@ -103,7 +98,7 @@ public partial class CustomerTests : EngineTest
 		AssertPaused(false, task.Menu_Pannel, task.Canvas, tools);
 		Drag(lifter.gameObject, new Vector3(-2, 3, 0));
 		Assert.Equal(3f, lifter.transform.position.y, 2);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -112,7 +107,7 @@ public partial class CustomerTests : EngineTest
 		PlayerPrefs.SetInt("B", 1);
 		MainCamera();
 		Car2_Task task = Place<Car2_Task>("Car2_Task");
-		Behaviour[] tools = { Tool<ScrewTransform>(task.Screw), Tool<DragTransform>(task.Scanner), Tool<ClickSound>(task.Click_Sound) };
+		Behaviour[] tools = { ToolOn<ScrewTransform>(task.Screw), ToolOn<DragTransform>(task.Scanner), ToolOn<ClickSound>(task.Click_Sound) };
 		Engine.Run(0.1f);
 		Car2_Task.Back_Key_Functionality = true;
 
@@ -125,6 +120,6 @@ public partial class CustomerTests : EngineTest
 		Press(KeyCode.Escape);
 		AssertPaused(false, task.Menu_Pannel, task.Canvas, tools);
 		Assert.Empty(Engine.ClipsPlayed);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 }

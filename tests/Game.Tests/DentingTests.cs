@@ -1,12 +1,9 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 /// <summary>J22: the denting shop (car 5), played with the tools dragged by the mouse.</summary>
 public class DentingTests : EngineTest
 {
-	/// <summary>Where every tool rests before its first spot (its Object's first local position).</summary>
-	static readonly Vector3 Rest = new Vector3(7.391f, -3.74f, 0);
 	/// <summary>The three spots of each stage: hammer holes, brush spots and weld spots share them.</summary>
 	static readonly Vector3[] Points = { new Vector3(-5, 2, 0), new Vector3(-2, 3, 0), new Vector3(-6, -1, 0) };
 	static readonly Vector3 DustPoint = new Vector3(-3, -2, 0);
@@ -42,21 +39,22 @@ public class DentingTests : EngineTest
 		d.Brush = Tool<BrushTransform2>("Brush2");
 		d.Weld = Tool<WeldTransform2>("Weld2");
 		d.Towel = Tool<DragTransform4>("Towel");
-		d.Towel.Tower_U = Choices("Tower_U");
-		d.Towel.Tower_D = Choices("Tower_D");
+		d.Towel.Tower_U = Six<SpriteRenderer>("Tower_U");
+		d.Towel.Tower_D = Six<SpriteRenderer>("Tower_D");
 		tasks.HammerTransform = d.Hammer.gameObject;
 		tasks.BrushTransform = d.Brush.gameObject;
 		tasks.WeldTransform = d.Weld.gameObject;
 		tasks.TowelTransform = d.Towel.gameObject;
+		Hide(d.Hammer.gameObject, d.Brush.gameObject, d.Weld.gameObject, d.Towel.gameObject); // until picked
 		Hide(tasks.BrushPannel, tasks.WeldPannel, tasks.TowelPannel, tasks.BrushArrow1, tasks.WeldArrow1, tasks.HammerArrow1);
-		d.Hammers = Place<S_HammerPlayerPrefs>("S_HammerPlayerPrefs").Hammer = Choices("Hammer");
-		d.Brushes = Place<S_BrushPlayerPrefs>("S_BrushPlayerPrefs").Brush = Choices("Brush");
-		d.Welds = Place<S_WeldPlayerPrefs>("S_WeldPlayerPrefs").Weld = Choices("Weld");
-		d.Towels = Place<S_TowerPlayerPrefs>("S_TowerPlayerPrefs").Towel = Choices("Towel");
+		d.Hammers = Place<S_HammerPlayerPrefs>("S_HammerPlayerPrefs").Hammer = Six("Hammer");
+		d.Brushes = Place<S_BrushPlayerPrefs>("S_BrushPlayerPrefs").Brush = Six("Brush");
+		d.Welds = Place<S_WeldPlayerPrefs>("S_WeldPlayerPrefs").Weld = Six("Weld");
+		d.Towels = Place<S_TowerPlayerPrefs>("S_TowerPlayerPrefs").Towel = Six("Towel");
 
-		d.HoleFinal = Spot<S_Hole_F>(Points[2], false);
-		d.Hole2 = Spot<S_Hole2>(Points[1], false);
-		d.Hole1 = Spot<S_Hole1>(Points[0]);
+		d.HoleFinal = Spot<S_Hole_F>(Points[2].x, Points[2].y, false);
+		d.Hole2 = Spot<S_Hole2>(Points[1].x, Points[1].y, false);
+		d.Hole1 = Spot<S_Hole1>(Points[0].x, Points[0].y);
 		d.Hole1.Hammer_Transform = d.Hole2.Hammer_Transform = d.HoleFinal.Hammer_Transform = d.Hammer.gameObject;
 		d.Hole1.Hammer_Object = d.Hole2.Hammer_Object = d.Hammer.transform;
 		d.Hole1.Hammer_Collider_Next = d.Hole2.gameObject;
@@ -68,9 +66,9 @@ public class DentingTests : EngineTest
 		d.HoleFinal.NoNClickable = tasks.Clickable;
 		Hide(d.Hole1.ArrowS, d.Hole2.ArrowS, d.HoleFinal.G, d.HoleFinal.GrayPannel_Hammer, d.HoleFinal.W);
 
-		d.BrushFinal = Spot<S_Brush_F>(Points[2], false);
-		d.BrushSpot2 = Spot<S_Brush2>(Points[1], false);
-		d.BrushSpot1 = Spot<S_Brush>(Points[0]);
+		d.BrushFinal = Spot<S_Brush_F>(Points[2].x, Points[2].y, false);
+		d.BrushSpot2 = Spot<S_Brush2>(Points[1].x, Points[1].y, false);
+		d.BrushSpot1 = Spot<S_Brush>(Points[0].x, Points[0].y);
 		d.BrushSpot1.BrushTransform = d.BrushSpot2.BrushTransform = d.BrushFinal.Brush_Transform = d.Brush.gameObject;
 		d.BrushSpot1.BT = d.BrushSpot2.BT = d.Brush.transform;
 		d.BrushSpot1.BrushCollider = d.BrushSpot2.gameObject;
@@ -81,14 +79,14 @@ public class DentingTests : EngineTest
 		d.BrushFinal.Weld_Pannel = tasks.WeldPannel;
 		Hide(d.BrushSpot1.ArrowS, d.BrushSpot2.ArrowS, d.BrushFinal.G, d.BrushFinal.GrayPannel_BrushSpray, d.BrushFinal.Weld_W);
 
-		d.Dust = Spot<TowerEnter2>(DustPoint, false, true);
+		d.Dust = Spot<TowerEnter2, PolygonCollider2D>(DustPoint.x, DustPoint.y, false);
 		d.Timer = d.Dust.Towel_Timer.AddComponent<Towel_Timer>();
 		Engine.Blanks(d.Timer).enabled = false;
 		d.Timer.Towel_Transform = d.Towel.gameObject;
 		Hide(d.Timer.Stars, d.Timer.End_Characters);
-		d.WeldFinal = Spot<S_Weld_F2>(Points[2], false);
-		d.WeldSpot2 = Spot<S_Weld2>(Points[1], false);
-		d.WeldSpot1 = Spot<S_Weld1>(Points[0]);
+		d.WeldFinal = Spot<S_Weld_F2>(Points[2].x, Points[2].y, false);
+		d.WeldSpot2 = Spot<S_Weld2>(Points[1].x, Points[1].y, false);
+		d.WeldSpot1 = Spot<S_Weld1>(Points[0].x, Points[0].y);
 		d.WeldSpot1.WeldTransform = d.WeldSpot2.WeldTransform1 = d.WeldFinal.WeldTransform = d.Weld.gameObject;
 		d.WeldSpot1.WT = d.WeldSpot2.WT = d.Weld.transform;
 		d.WeldSpot1.WeldCollider = d.WeldSpot2.gameObject;
@@ -102,48 +100,6 @@ public class DentingTests : EngineTest
 		return d;
 	}
 
-	/// <summary>A drag tool with its tag, resting at its first spot, hidden until it is picked.</summary>
-	static T Tool<T>(string tag) where T : MonoBehaviour
-	{
-		T tool = Place<T>(tag, Rest.x, Rest.y);
-		tool.gameObject.tag = tag;
-		tool.gameObject.AddComponent<BoxCollider2D>();
-		typeof(T).GetField("Object").SetValue(tool, tool.transform);
-		tool.gameObject.SetActive(false);
-		return tool;
-	}
-
-	/// <summary>A trigger spot with its own animator; a closed spot's collider waits for the stage before it.</summary>
-	static T Spot<T>(Vector3 at, bool open = true, bool polygon = false) where T : MonoBehaviour
-	{
-		T spot = Place<T>(typeof(T).Name, at.x, at.y);
-		Collider2D collider = polygon ? spot.gameObject.AddComponent<PolygonCollider2D>() : spot.gameObject.AddComponent<BoxCollider2D>();
-		collider.isTrigger = true;
-		collider.enabled = open;
-		spot.gameObject.AddComponent<Animator>().enabled = false;
-		return spot;
-	}
-
-	static GameObject[] Choices(string name)
-	{
-		return Enumerable.Range(1, 6).Select(i => new GameObject(name + i).AddComponent<SpriteRenderer>().gameObject).ToArray();
-	}
-
-	static void Hide(params GameObject[] objects)
-	{
-		foreach (GameObject o in objects) o.SetActive(false);
-	}
-
-	static int[] Keys(string family)
-	{
-		return Enumerable.Range(1, 6).Select(i => PlayerPrefs.GetInt(family + i)).ToArray();
-	}
-
-	static int[] Shown(GameObject[] choices)
-	{
-		return Enumerable.Range(0, choices.Length).Where(i => choices[i].activeSelf).ToArray();
-	}
-
 	[Fact]
 	public void J22_HammerBrushWeldAndTowelEachOpenTheNextToTheLevelEnd()
 	{
@@ -152,7 +108,7 @@ public class DentingTests : EngineTest
 
 		d.Tasks.Hammer3();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 0, 1, 0, 0, 0 }, Keys("S_Hammer"));
+		Assert.Equal(Only(2), Keys("S_Hammer"));
 		Assert.Equal(new[] { 2 }, Shown(d.Hammers));
 		Assert.True(d.Tasks.HammerArrow1.activeSelf);
 		Engine.Run(1.5f);
@@ -181,7 +137,7 @@ public class DentingTests : EngineTest
 
 		d.Tasks.Brush2();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 1, 0, 0, 0, 0 }, Keys("S_Brush"));
+		Assert.Equal(Only(1), Keys("S_Brush"));
 		Assert.Equal(new[] { 1 }, Shown(d.Brushes));
 		Engine.Run(1.5f);
 		Assert.False(d.Tasks.BrushPannel.activeSelf);
@@ -199,7 +155,7 @@ public class DentingTests : EngineTest
 
 		d.Tasks.Weld5();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 0, 0, 0, 1, 0 }, Keys("S_Weld"));
+		Assert.Equal(Only(4), Keys("S_Weld"));
 		Assert.Equal(new[] { 4 }, Shown(d.Welds));
 		Engine.Run(1.5f);
 		Assert.False(d.Tasks.WeldPannel.activeSelf);
@@ -218,7 +174,7 @@ public class DentingTests : EngineTest
 
 		d.Tasks.Towel4();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 0, 0, 1, 0, 0 }, Keys("S_Towel"));
+		Assert.Equal(Only(3), Keys("S_Towel"));
 		Assert.Equal(new[] { 3 }, Shown(d.Towels));
 		Engine.Run(1.5f);
 		Assert.False(d.Tasks.TowelPannel.activeSelf);
@@ -226,7 +182,7 @@ public class DentingTests : EngineTest
 		Assert.True(d.Timer.Stars.activeSelf);
 		Assert.True(d.Timer.End_Characters.activeSelf);
 		Assert.False(d.Towel.gameObject.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -263,7 +219,7 @@ public class DentingTests : EngineTest
 		d.Tasks.Hammer6();
 		Engine.Frame();
 		Assert.Equal(new[] { 5 }, Shown(d.Hammers));
-		Assert.Equal(new[] { 0, 0, 0, 0, 0, 1 }, Keys("S_Hammer"));
+		Assert.Equal(Only(5), Keys("S_Hammer"));
 		Engine.Run(1.5f);
 		Assert.True(d.Hammer.gameObject.activeSelf);
 		Assert.False(d.Tasks.HammerPannel.activeSelf);

@@ -1,12 +1,9 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 /// <summary>J24: fuel and oil (car 7), played with the tools dragged by the mouse.</summary>
 public class FuelTests : EngineTest
 {
-	/// <summary>Where every tool rests (DragTransform snaps its Object back there).</summary>
-	static readonly Vector3 Rest = new Vector3(7.391f, -3.74f, 0);
 	static readonly Vector3 TrayPoint = new Vector3(-5, 2, 0), PipePoint = new Vector3(-2, 3, 0), CapPoint = new Vector3(-6, -1, 0),
 		BottlePoint = new Vector3(1, 3, 0), FuelPoint = new Vector3(-3, -3, 0);
 
@@ -31,21 +28,21 @@ public class FuelTests : EngineTest
 		MainCamera();
 		Fuel f = new Fuel { Tasks = Place<Car7Tasks>("Car7Tasks") };
 		Car7Tasks tasks = f.Tasks;
-		f.Tray = Tool("Tray");
-		f.Pipe = Tool("Pipe");
-		f.Cap = Tool("Cap");
-		f.Bottle = Tool("Bottle");
-		f.Filler = Tool("Fuel");
+		f.Tray = Tool<DragTransform>("Tray");
+		f.Pipe = Tool<DragTransform>("Pipe");
+		f.Cap = Tool<DragTransform>("Cap");
+		f.Bottle = Tool<DragTransform>("Bottle");
+		f.Filler = Tool<DragTransform>("Fuel");
 		Hide(f.Pipe.gameObject, f.Cap.gameObject, f.Bottle.gameObject, f.Filler.gameObject, tasks.BottlePannel, tasks.FuelFillerPannel, tasks.Clickable);
 		tasks.TrayTransform = f.Tray.gameObject;
 		tasks.PipeTransform = f.Pipe.gameObject;
 		tasks.CapTransform = f.Cap.gameObject;
 		tasks.BottleTransform = f.Bottle.gameObject;
 		tasks.FuelFillerTransform = f.Filler.gameObject;
-		f.Bottles = Place<Bottle_PlayerPrefs>("Bottle_PlayerPrefs").Bottle = Choices("Bottle");
-		f.Fillers = Place<FuelFillerPlayerPrefs>("FuelFillerPlayerPrefs").FuelFiller = Choices("FuelFiller");
+		f.Bottles = Place<Bottle_PlayerPrefs>("Bottle_PlayerPrefs").Bottle = Six("Bottle");
+		f.Fillers = Place<FuelFillerPlayerPrefs>("FuelFillerPlayerPrefs").FuelFiller = Six("FuelFiller");
 
-		f.TraySpot = Spot<CheckTray>(TrayPoint);
+		f.TraySpot = Spot<CheckTray>(TrayPoint.x, TrayPoint.y);
 		f.TraySpot.Tray_Transform = f.Tray.gameObject;
 		f.TraySpot.Pipe_Transform = f.Pipe.gameObject;
 		Hide(f.TraySpot.Tray_Dummy, f.TraySpot.Arrow2, f.TraySpot.Tray_G, f.TraySpot.Pipe_W);
@@ -56,19 +53,19 @@ public class FuelTests : EngineTest
 		f.OilTimer.PressOilChecker = f.Checker.gameObject;
 		f.OilTimer.Press_Hold = f.Checker.Press_Hold;
 		f.OilTimer.CapTransform = f.Cap.gameObject;
-		f.PipeSpot = Spot<CheckPipe>(PipePoint);
+		f.PipeSpot = Spot<CheckPipe>(PipePoint.x, PipePoint.y);
 		f.PipeSpot.Pipe_Transform = f.Pipe.gameObject;
 		f.PipeSpot.Arrow1 = f.TraySpot.Arrow2;
 		f.PipeSpot.Press_Hold = f.Checker.Press_Hold;
 		f.PipeSpot.OIL_Change_Button = f.Checker.gameObject;
 		Hide(f.Checker.gameObject, f.Checker.Press_Hold, f.PipeSpot.Pipe_Dummy, f.PipeSpot.Pipe_G, f.PipeSpot.Cap_W);
 
-		f.CapSpot = Spot<PointCap>(CapPoint);
+		f.CapSpot = Spot<PointCap>(CapPoint.x, CapPoint.y);
 		f.OilTimer.PointCap = f.CapSpot.gameObject;
 		f.CapSpot.Cap_Transform = f.Cap.gameObject;
 		f.CapSpot.BottlePannel = tasks.BottlePannel;
 		f.CapSpot.NonClickable = tasks.Clickable;
-		f.BottleSpot = Spot<BottleCollider>(BottlePoint, true);
+		f.BottleSpot = Spot<BottleCollider, PolygonCollider2D>(BottlePoint.x, BottlePoint.y);
 		f.CapSpot.BottleCollider = f.BottleSpot.gameObject;
 		Hide(f.CapSpot.gameObject, f.CapSpot.Open, f.CapSpot.Cap_G, f.CapSpot.Bottle_W);
 
@@ -77,7 +74,7 @@ public class FuelTests : EngineTest
 		f.BottleSpot.NonClickable = tasks.Clickable;
 		Hide(f.BottleSpot.gameObject, f.BottleSpot.Bottle, f.BottleSpot.BottleFillPannel, f.BottleSpot.BW, f.BottleSpot.FuelFilling_W);
 
-		f.Nozzle = Spot<CheckFuel>(FuelPoint);
+		f.Nozzle = Spot<CheckFuel>(FuelPoint.x, FuelPoint.y);
 		f.Meter = Engine.Blanks(f.Nozzle.gameObject.AddComponent<MeterTimer>());
 		f.Meter.enabled = false;
 		f.Meter.Sound = f.Nozzle.Sound;
@@ -87,45 +84,6 @@ public class FuelTests : EngineTest
 		f.Meter.ShowObjects = f.BottleSpot.ShowObjects;
 		Hide(f.Nozzle.L, f.Nozzle.Sound, f.Nozzle.Petrol, f.Meter.Stars, f.Meter.Characters, f.Meter.End_Characters);
 		return f;
-	}
-
-	/// <summary>A drag tool with its tag, resting at its spot.</summary>
-	static DragTransform Tool(string tag)
-	{
-		DragTransform tool = Place<DragTransform>(tag, Rest.x, Rest.y);
-		tool.gameObject.tag = tag;
-		tool.gameObject.AddComponent<BoxCollider2D>();
-		tool.Object = tool.transform;
-		return tool;
-	}
-
-	/// <summary>A trigger spot (the bottle's is a polygon).</summary>
-	static T Spot<T>(Vector3 at, bool polygon = false) where T : MonoBehaviour
-	{
-		T spot = Place<T>(typeof(T).Name, at.x, at.y);
-		Collider2D collider = polygon ? spot.gameObject.AddComponent<PolygonCollider2D>() : spot.gameObject.AddComponent<BoxCollider2D>();
-		collider.isTrigger = true;
-		return spot;
-	}
-
-	static GameObject[] Choices(string name)
-	{
-		return Enumerable.Range(1, 6).Select(i => new GameObject(name + i)).ToArray();
-	}
-
-	static void Hide(params GameObject[] objects)
-	{
-		foreach (GameObject o in objects) o.SetActive(false);
-	}
-
-	static int[] Keys(string family)
-	{
-		return Enumerable.Range(1, 6).Select(i => PlayerPrefs.GetInt(family + i)).ToArray();
-	}
-
-	static int[] Shown(GameObject[] choices)
-	{
-		return Enumerable.Range(0, choices.Length).Where(i => choices[i].activeSelf).ToArray();
 	}
 
 	[Fact]
@@ -167,7 +125,7 @@ public class FuelTests : EngineTest
 
 		f.Tasks.Bottle4();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 0, 0, 1, 0, 0 }, Keys("Bottle"));
+		Assert.Equal(Only(3), Keys("Bottle"));
 		Assert.Equal(new[] { 3 }, Shown(f.Bottles));
 		Assert.True(f.Bottle.gameObject.activeSelf);
 		Engine.Run(1.5f);
@@ -188,7 +146,7 @@ public class FuelTests : EngineTest
 
 		f.Tasks.FuelFiller2();
 		Engine.Frame();
-		Assert.Equal(new[] { 0, 1, 0, 0, 0, 0 }, Keys("FuelFiller"));
+		Assert.Equal(Only(1), Keys("FuelFiller"));
 		Assert.Equal(new[] { 1 }, Shown(f.Fillers));
 		Engine.Run(1.5f);
 		Assert.False(f.Tasks.FuelFillerPannel.activeSelf);
@@ -202,7 +160,7 @@ public class FuelTests : EngineTest
 		Assert.False(f.Filler.gameObject.activeSelf);
 		Assert.True(f.Nozzle.F.activeSelf);
 		Assert.False(f.Nozzle.L.activeSelf);
-		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		AssertClean();
 	}
 
 	[Fact]
@@ -256,11 +214,11 @@ public class FuelTests : EngineTest
 		PlayerPrefs.SetInt("F_Glass1", 1);
 		PlayerPrefs.SetInt("F_Stickers6", 1);
 		PlayerPrefs.SetInt("D_Rims4", 1);
-		GameObject[] paint = Place<Fueling_Paint_PPF>("Fueling_Paint_PPF").Paint = Choices("Paint");
-		GameObject[] glass = Place<Fueling_Glass_PPF>("Fueling_Glass_PPF").Glass = Choices("Glass");
-		GameObject[] stickers = Place<Fueling_Stickers_PPF>("Fueling_Stickers_PPF").Stickers = Choices("Stickers");
-		GameObject[] spoilers = Place<Fueling_Spoiler_PPF>("Fueling_Spoiler_PPF").Spoiler = Choices("Spoiler");
-		GameObject[] rims = Place<FuelRimsPlayerPrefs>("FuelRimsPlayerPrefs").Rims = Choices("Rims");
+		GameObject[] paint = Place<Fueling_Paint_PPF>("Fueling_Paint_PPF").Paint = Six("Paint");
+		GameObject[] glass = Place<Fueling_Glass_PPF>("Fueling_Glass_PPF").Glass = Six("Glass");
+		GameObject[] stickers = Place<Fueling_Stickers_PPF>("Fueling_Stickers_PPF").Stickers = Six("Stickers");
+		GameObject[] spoilers = Place<Fueling_Spoiler_PPF>("Fueling_Spoiler_PPF").Spoiler = Six("Spoiler");
+		GameObject[] rims = Place<FuelRimsPlayerPrefs>("FuelRimsPlayerPrefs").Rims = Six("Rims");
 		Engine.Frame();
 		Assert.Equal(new[] { 3 }, Shown(rims));
 		Assert.Equal(6, Shown(paint).Length);
