@@ -6,12 +6,7 @@ namespace UnityEngine
 	public class Collider2D : Behaviour
 	{
 		public bool isTrigger;
-		internal virtual (Vector3 min, Vector3 max) Bounds()
-		{
-			Vector3 c = transform.position, s = transform.lossyScale;
-			Vector3 half = new Vector3(System.Math.Abs(s.x) / 2, System.Math.Abs(s.y) / 2, System.Math.Abs(s.z) / 2);
-			return (c - half, c + half);
-		}
+		internal (Vector3 min, Vector3 max) Bounds() { return transform.Box(); }
 		internal bool Contains(Vector3 p)
 		{
 			var b = Bounds();
@@ -27,11 +22,6 @@ namespace UnityEngine
 	public class Collider : Behaviour
 	{
 		public bool isTrigger;
-		internal (Vector3 min, Vector3 max) Bounds()
-		{
-			Vector3 c = transform.position, s = transform.lossyScale;
-			Vector3 half = new Vector3(System.Math.Abs(s.x) / 2, System.Math.Abs(s.y) / 2, System.Math.Abs(s.z) / 2);
-			return (c - half, c + half);
-		}
+		internal (Vector3 min, Vector3 max) Bounds() { return transform.Box(); }
 	}
 }

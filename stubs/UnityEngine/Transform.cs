@@ -56,6 +56,14 @@ namespace UnityEngine
 			set { localPosition = parentRef == null ? value : parentRef.InverseTransformPoint(value); }
 		}
 
+		// The unit box around the object, scaled by the transform: every collider's shape here.
+		internal (Vector3 min, Vector3 max) Box()
+		{
+			Vector3 c = position, s = lossyScale;
+			Vector3 half = new Vector3(System.Math.Abs(s.x) / 2, System.Math.Abs(s.y) / 2, System.Math.Abs(s.z) / 2);
+			return (c - half, c + half);
+		}
+
 		internal Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
 		internal Vector3 InverseTransformPoint(Vector3 p)
 		{
