@@ -25,6 +25,7 @@ public class Car_Paint_Design_PlayerPref : MonoBehaviour
             // numbered design shows.
             if (PlayerPrefs.GetInt("Paint_Design1") == 1)
             {
+                CarPaintResetCode.Check_Not_PaintDesign = true;
                 Paint_Design[0].SetActive(true);
                 Paint_Design[1].SetActive(false);
                 Paint_Design[2].SetActive(false);
@@ -34,6 +35,7 @@ public class Car_Paint_Design_PlayerPref : MonoBehaviour
             }
             else if (PlayerPrefs.GetInt("Paint_Design2") == 1)
             {
+                CarPaintResetCode.Check_Not_PaintDesign = true;
                 Paint_Design[0].SetActive(false);
                 Paint_Design[1].SetActive(true);
                 Paint_Design[2].SetActive(false);
@@ -43,6 +45,7 @@ public class Car_Paint_Design_PlayerPref : MonoBehaviour
             }
             else if (PlayerPrefs.GetInt("Paint_Design3") == 1)
             {
+                CarPaintResetCode.Check_Not_PaintDesign = true;
                 Paint_Design[0].SetActive(false);
                 Paint_Design[1].SetActive(false);
                 Paint_Design[2].SetActive(true);
@@ -52,6 +55,7 @@ public class Car_Paint_Design_PlayerPref : MonoBehaviour
             }
             else if (PlayerPrefs.GetInt("Paint_Design4") == 1)
             {
+                CarPaintResetCode.Check_Not_PaintDesign = true;
                 Paint_Design[0].SetActive(false);
                 Paint_Design[1].SetActive(false);
                 Paint_Design[2].SetActive(false);
@@ -61,6 +65,7 @@ public class Car_Paint_Design_PlayerPref : MonoBehaviour
             }
             else if (PlayerPrefs.GetInt("Paint_Design5") == 1)
             {
+                CarPaintResetCode.Check_Not_PaintDesign = true;
                 Paint_Design[0].SetActive(false);
                 Paint_Design[1].SetActive(false);
                 Paint_Design[2].SetActive(false);
@@ -70,6 +75,7 @@ public class Car_Paint_Design_PlayerPref : MonoBehaviour
             }
             else if (PlayerPrefs.GetInt("Paint_Design6") == 1)
             {
+                CarPaintResetCode.Check_Not_PaintDesign = true;
                 Paint_Design[0].SetActive(false);
                 Paint_Design[1].SetActive(false);
                 Paint_Design[2].SetActive(false);
@@ -79,6 +85,7 @@ public class Car_Paint_Design_PlayerPref : MonoBehaviour
             }
             else 
             {
+                CarPaintResetCode.Check_Select_PaintDesign = true;
                 Paint_Design[0].SetActive(false);
                 Paint_Design[1].SetActive(false);
                 Paint_Design[2].SetActive(false);

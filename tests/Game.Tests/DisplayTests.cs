@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The chosen-item displays (J14): the shared rule once, and the paint displays' reset flags.</summary>
+/// <summary>The chosen-item displays (J14): the shared rule once, and the paint displays' reset flags and labels.</summary>
 public class DisplayTests : EngineTest
 {
 	[Fact]
@@ -51,5 +51,18 @@ public class DisplayTests : EngineTest
 		Assert.Equal(Only(1), Keys("D_Rims"));
 		Engine.Run(2.1f);
 		Assert.False(Paint_PlayerPrefs.Paint_Check || GlassPlayerprefs.Glass_Check || RimsPlayerPrefs.Rims_Check || StickersPlayerPrefs.Stickers_Check);
+
+		// The design display (its Start refreshes it) drives the design's label in the reset popup.
+		CarPaintResetCode reset = Place<CarPaintResetCode>("CarPaintResetCode");
+		reset.Text = Six("Text");
+		PlayerPrefs.SetInt("Paint_Design3", 1);
+		Place<Car_Paint_Design_PlayerPref>("Car_Paint_Design_PlayerPref").Paint_Design = Six("Paint_Design");
+		Engine.Frame();
+		Engine.Frame();
+		Assert.False(reset.Text[1].activeSelf);
+		PlayerPrefs.SetInt("Paint_Design3", 0);
+		Engine.Frame();
+		Engine.Frame();
+		Assert.True(reset.Text[1].activeSelf);
 	}
 }
