@@ -6,6 +6,7 @@ using UnityEngine;
 public class CarActive2 : MonoBehaviour
 {
 	public GameObject Car, Car1, Car2;
+	private bool sequenceScheduled;
 
 
 	// Use this for initialization
@@ -18,9 +19,11 @@ public class CarActive2 : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// Update calls these every frame, so the timers keep stacking; the sound turns on about
-		// 1.3 s in and everything switches about 3.2 s in, and the calls keep repeating after
-		// that.
+		// The timers are scheduled only once; the sound turns on about
+		// 1.3 s in and everything switches about 3.2 s in.
+		if (sequenceScheduled)
+			return;
+		sequenceScheduled = true;
 		Invoke ("t1", 3.2f);
 		Invoke ("t2", 1.3f);
 	}
