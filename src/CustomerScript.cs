@@ -608,7 +608,7 @@ public class CustomerScript : MonoBehaviour
     /// </summary>
     void E()
     {
-         if(Electrician_Shop_Character==true)
+         if(Electrician_Shop_Character==true && skip_Dialog==true)
          {
              Character[0].GetComponent<Animation>().Play("idle1");
             Character[1].GetComponent<Animation>().Play("idle1");
@@ -647,7 +647,7 @@ public class CustomerScript : MonoBehaviour
     /// </summary>
     void C()
     {
-         if(ChassisRepair_Shop_Character==true)
+         if(ChassisRepair_Shop_Character==true && skip_Dialog==true)
          {
              Character[0].GetComponent<Animation>().Play("talk2");
             Character[1].GetComponent<Animation>().Play("talk2");
@@ -683,7 +683,7 @@ public class CustomerScript : MonoBehaviour
     /// </summary>
     void C_2()
     {
-        if(ChassisRepair_Shop_Character==true)
+        if(ChassisRepair_Shop_Character==true && skip_Dialog==true)
          {
              Character[0].GetComponent<Animation>().Play("idle1");
             Character[1].GetComponent<Animation>().Play("idle1");

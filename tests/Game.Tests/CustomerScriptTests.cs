@@ -82,4 +82,40 @@ public partial class CustomerTests
 		Assert.False(customer.Customer[0].GetComponent<Animation>().isPlaying);
 		AssertClean();
 	}
+
+	/// <summary>A Car1Enter shop started by its button, run until its customer's task step has shown the popup.</summary>
+	static CustomerScript AtTheTaskStep(System.Action<Car1Enter> startButton)
+	{
+		Car1Enter enter = Rig<Car1Enter>();
+		CustomerScript customer = Customer(enter.Characters, enter.TaskToPerform);
+		Hide(customer.TaskToPerform2, customer.TaskToPerform3, customer.Show_Objects2, customer.Show_Objects3);
+		Engine.Run(0.1f);
+		startButton(enter);
+		Engine.Run(20f);
+		return customer;
+	}
+
+	[Fact]
+	public void J16_ChassisDialogStopsAtSkipAndOk()
+	{
+		CustomerScript customer = AtTheTaskStep(enter => enter.ChassisRepair_Start_Button());
+		customer.Skip3();
+		customer.Ok3();
+		Engine.Run(10f);
+		Assert.False(customer.TaskToPerform3.activeSelf);
+		Assert.True(customer.Show_Objects3.activeSelf);
+		AssertClean();
+	}
+
+	[Fact]
+	public void J16_ElectricianDialogStopsAtSkipAndOk()
+	{
+		CustomerScript customer = AtTheTaskStep(enter => enter.Electrician_Start_Button());
+		customer.Skip2();
+		customer.Ok2();
+		Engine.Run(10f);
+		Assert.False(customer.TaskToPerform2.activeSelf);
+		Assert.True(customer.Show_Objects2.activeSelf);
+		AssertClean();
+	}
 }
