@@ -25,7 +25,7 @@ public class ElectricalPoint1_2 : MonoBehaviour {
 			GetComponent<CapsuleCollider2D>().enabled = false;
 			GreenTransform.SetActive (false);
 			GreenTransform2.SetActive (false);
-			Drag_TransformElectricWires.dragging = false;
+			Drag_TransformElectricWires_2.dragging = false;
 			Spark.SetActive (true);
 			Hand1.SetActive (false);
 			G_Connected_Wire.SetActive (true);

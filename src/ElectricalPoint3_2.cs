@@ -53,7 +53,7 @@ public class ElectricalPoint3_2 : MonoBehaviour
 			// Turning the collider off keeps one wire from being counted twice.
 			GetComponent<CapsuleCollider2D> ().enabled = false; 
 			PurpleTransform.SetActive (false);
-			Drag_TransformElectricWires3.dragging = false;
+			Drag_TransformElectricWires3_2.dragging = false;
 			Spark.SetActive (true);
 			Spark2.SetActive (false);
 			Hand3.SetActive (false);

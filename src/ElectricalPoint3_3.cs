@@ -49,7 +49,7 @@ public class ElectricalPoint3_3 : MonoBehaviour
 			GetComponent<CapsuleCollider2D> ().enabled = false; 
 			PurpleTransform.SetActive (false);
 			PurpleTransform2.SetActive (false);
-			Drag_TransformElectricWires3.dragging = false;
+			Drag_TransformElectricWires3_2.dragging = false;
 			Spark.SetActive (true);
 			Hand3.SetActive (false);
 			P_Connected_Wire.SetActive (true);
