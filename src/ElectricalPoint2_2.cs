@@ -10,11 +10,10 @@ public class ElectricalPoint2_2 : MonoBehaviour {
 	public GameObject Red,Sprite_Render,Wire1, Wire2,RedTransform,RedTransform2, R_Connected, R_Connected_Wire, Spark;
 	public Transform Object;
 	public GameObject Hand2, Hand3,Spark_2;
-	/// <summary>
-	/// "Wires" is not reset here. This socket keeps adding to whatever count is stored.
-	/// </summary>
 	void Start()
 	{
+		// Clears the shared count at scene start so earlier rounds do not add to this one.
+		PlayerPrefs.DeleteKey ("Wires");
 	}
 	void OnTriggerEnter2D(Collider2D col)
 	{

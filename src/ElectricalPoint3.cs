@@ -24,6 +24,7 @@ public class ElectricalPoint3 : MonoBehaviour {
 	void Start () {
 		
 		Check = true;
+		PlayerPrefs.DeleteKey ("Wires");
 	}
 
 	void OnTriggerEnter2D(Collider2D col)

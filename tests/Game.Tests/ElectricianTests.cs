@@ -76,6 +76,35 @@ public class ElectricianTests : EngineTest
 	}
 
 	[Fact]
+	public void J19_Car2WiresCountFromZeroAfterAnUnfinishedRound()
+	{
+		MainCamera();
+		Drag_TransformElectricWires_2 green = Tool<Drag_TransformElectricWires_2>("G1", -6, 3, small: true);
+		green.a = -6; green.b = 3;
+		Drag_TransformElectricWires2_2 red = Tool<Drag_TransformElectricWires2_2>("R1", -6, 0, small: true);
+		red.a = -6; red.b = 0;
+		Drag_TransformElectricWires3_2 purple = Tool<Drag_TransformElectricWires3_2>("P1", -6, -3, small: true);
+		purple.a = -6; purple.b = -3;
+		Spot<ElectricalPoint1_2, CapsuleCollider2D>(2, 3, small: true).GreenTransform = green.gameObject;
+		Spot<ElectricalPoint2_2, CapsuleCollider2D>(2, 0, small: true).RedTransform = red.gameObject;
+		ElectricalPoint3_2 purpleSocket = Spot<ElectricalPoint3_2, CapsuleCollider2D>(2, -3, small: true);
+		purpleSocket.PurpleTransform = purple.gameObject;
+		purpleSocket.WireValue = 3;
+		Hide(purpleSocket.SccrewPannel);
+		PlayerPrefs.SetInt("Wires", 2); // an earlier round left unfinished
+
+		Drag(green.gameObject, new Vector3(2, 3, 0));
+		Drag(red.gameObject, new Vector3(2, 0, 0));
+		Engine.Run(2.5f);
+		Assert.False(purpleSocket.SccrewPannel.activeSelf);
+		Drag(purple.gameObject, purpleSocket.transform.position);
+		Engine.Run(2.5f);
+		Assert.True(purpleSocket.SccrewPannel.activeSelf);
+		Assert.False(PlayerPrefs.HasKey("Wires"));
+		AssertClean();
+	}
+
+	[Fact]
 	public void J19_ScrewsOutAndBackInEndTheLevel()
 	{
 		MainCamera();
