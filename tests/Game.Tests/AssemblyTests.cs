@@ -5,7 +5,7 @@ using Xunit;
 public class AssemblyTests : EngineTest
 {
 	[Fact]
-	public void J26_FramePartReleasedShortReturnsAndOnItsPointIsFixed()
+	public void FramePartReleasedShortReturnsAndOnItsPointIsFixed()
 	{
 		MainCamera();
 		FrameDragTransform part = FramePart<FrameDragTransform>("Frame_Part", -3, 0);
@@ -56,7 +56,7 @@ public class AssemblyTests : EngineTest
 	}
 
 	[Fact]
-	public void J26_TutorialPartHidesItsHandWhileHeldAndOnceFixed()
+	public void TutorialPartHidesItsHandWhileHeldAndOnceFixed()
 	{
 		MainCamera();
 		HandTutorialONOFF part = FramePart<HandTutorialONOFF>("Frame_Part_Tutorial", -3, 0);
@@ -85,7 +85,7 @@ public class AssemblyTests : EngineTest
 	}
 
 	[Fact]
-	public void J26_PausedFrontStageHoldsItsParts()
+	public void PausedFrontStageHoldsItsParts()
 	{
 		MainCamera();
 		CarFrame_TasksFront tasks = Place<CarFrame_TasksFront>("CarFrame_TasksFront");
@@ -116,7 +116,7 @@ public class AssemblyTests : EngineTest
 	}
 
 	[Fact]
-	public void J26_CompletedStepIsSavedAndTheSceneReloadsAtTheNext()
+	public void CompletedStepIsSavedAndTheSceneReloadsAtTheNext()
 	{
 		CarAssemblyTasks tasks = LoadAssembly();
 		Assert.Equal("1/6", tasks.Count_Tasks.text);
@@ -139,7 +139,7 @@ public class AssemblyTests : EngineTest
 	}
 
 	[Fact]
-	public void J26_RestartReloadsAtTheRecordedStep()
+	public void RestartReloadsAtTheRecordedStep()
 	{
 		CarAssemblyTasks tasks = LoadAssembly();
 		tasks.Next();

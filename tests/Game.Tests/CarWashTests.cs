@@ -70,7 +70,7 @@ public class CarWashTests : EngineTest
 	}
 
 	[Fact]
-	public void J21_TheFlushOverTenSpotsOpensTheSpongePanelsAfterRelease()
+	public void TheFlushOverTenSpotsOpensTheSpongePanelsAfterRelease()
 	{
 		Scene scene = Build();
 		Flush_PlayerPrefs flushes = Place<Flush_PlayerPrefs>("Flushes");
@@ -105,7 +105,7 @@ public class CarWashTests : EngineTest
 	}
 
 	[Fact]
-	public void J21_RubbingTheSpongeLongEnoughOpensTheBigSpongePanels()
+	public void RubbingTheSpongeLongEnoughOpensTheBigSpongePanels()
 	{
 		PlayerPrefs.SetInt("C_Sponge3", 2);
 		SpongeCounter counter = Place<SpongeCounter>("SpongeCounter");
@@ -145,7 +145,7 @@ public class CarWashTests : EngineTest
 	}
 
 	[Fact]
-	public void J21_TheBigSpongeAndShowerButtonsLeadToTheDryerChoice()
+	public void TheBigSpongeAndShowerButtonsLeadToTheDryerChoice()
 	{
 		Scene scene = Build();
 		Car_4Tasks wash = scene.Wash;
@@ -185,7 +185,7 @@ public class CarWashTests : EngineTest
 	}
 
 	[Fact]
-	public void J21_TheDryerCountsDownOnlyOnTheCarAndThenShowsTheTowelStep()
+	public void TheDryerCountsDownOnlyOnTheCarAndThenShowsTheTowelStep()
 	{
 		Scene scene = Build();
 		scene.Wash.Dryer3();
@@ -223,7 +223,7 @@ public class CarWashTests : EngineTest
 	}
 
 	[Fact]
-	public void J21_HoldingTheTowelOnTheCarShowsTheLevelEnd()
+	public void HoldingTheTowelOnTheCarShowsTheLevelEnd()
 	{
 		Scene scene = Build();
 		scene.Wash.TowelPannel.SetActive(true);

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J20: chassis repair (car 3) — spray, wrench, weld, scrape, hammer, brush.</summary>
+/// <summary>Chassis repair (car 3) — spray, wrench, weld, scrape, hammer, brush.</summary>
 public class ChassisTests : EngineTest
 {
 	/// <summary>Drags the tool onto each spot in turn, waiting for its work: each spot turns itself off and the next on.</summary>
@@ -19,7 +19,7 @@ public class ChassisTests : EngineTest
 	}
 
 	[Fact]
-	public void J20_ToolsPickedAreSavedAndShown()
+	public void ToolsPickedAreSavedAndShown()
 	{
 		Car_3Tasks car = Place<Car_3Tasks>("Car_3Tasks");
 		SprayPlayerPref sprays = Place<SprayPlayerPref>("Sprays");
@@ -72,7 +72,7 @@ public class ChassisTests : EngineTest
 	}
 
 	[Fact]
-	public void J20_SprayOnItsFourSpotsOpensTheWrench()
+	public void SprayOnItsFourSpotsOpensTheWrench()
 	{
 		MainCamera();
 		SprayTransform spray = Tool<SprayTransform>("Spray1", small: true);
@@ -97,7 +97,7 @@ public class ChassisTests : EngineTest
 	}
 
 	[Fact]
-	public void J20_WrenchOnItsFourSpotsOpensTheWeld()
+	public void WrenchOnItsFourSpotsOpensTheWeld()
 	{
 		MainCamera();
 		WrenchTransform wrench = Tool<WrenchTransform>("Wrench", small: true);
@@ -120,7 +120,7 @@ public class ChassisTests : EngineTest
 	}
 
 	[Fact]
-	public void J20_WeldOnItsThreeSpotsOpensTheScrape()
+	public void WeldOnItsThreeSpotsOpensTheScrape()
 	{
 		MainCamera();
 		WeldTransform weld = Tool<WeldTransform>("Weld", small: true);
@@ -144,7 +144,7 @@ public class ChassisTests : EngineTest
 	}
 
 	[Fact]
-	public void J20_ScrapeOnItsThreeSpotsEndsEachDragAndOpensTheHammer()
+	public void ScrapeOnItsThreeSpotsEndsEachDragAndOpensTheHammer()
 	{
 		MainCamera();
 		RustTransform scraper = Tool<RustTransform>("Rust", small: true);
@@ -181,7 +181,7 @@ public class ChassisTests : EngineTest
 	}
 
 	[Fact]
-	public void J20_HammerOnTheDentOpensTheBrush()
+	public void HammerOnTheDentOpensTheBrush()
 	{
 		MainCamera();
 		// Car_3Tasks pauses the hammer as a DragTransform, and Dent releases that drag.
@@ -198,7 +198,7 @@ public class ChassisTests : EngineTest
 	}
 
 	[Fact]
-	public void J20_BrushOnItsThreeSpotsEndsTheLevel()
+	public void BrushOnItsThreeSpotsEndsTheLevel()
 	{
 		MainCamera();
 		BrushTransform brush = Tool<BrushTransform>("Brush", small: true);

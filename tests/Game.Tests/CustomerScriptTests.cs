@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J16: a shop's start button brings the customer in; CustomerScript's dialogue, Ok and Skip.</summary>
+/// <summary>A shop's start button brings the customer in; CustomerScript's dialogue, Ok and Skip.</summary>
 public partial class CustomerTests
 {
 	/// <summary>CustomerScript on the characters a start script brings in, sharing its task popup.</summary>
@@ -28,7 +28,7 @@ public partial class CustomerTests
 	}
 
 	[Fact]
-	public void J16_TyreCustomerTalksAndOkStartsTheJob()
+	public void TyreCustomerTalksAndOkStartsTheJob()
 	{
 		CustomerScript customer = TyreCustomerIn();
 		Engine.Run(5f);
@@ -55,7 +55,7 @@ public partial class CustomerTests
 	}
 
 	[Fact]
-	public void J16_SkipJumpsToTheTaskPopup()
+	public void SkipJumpsToTheTaskPopup()
 	{
 		CustomerScript customer = TyreCustomerIn();
 		customer.Skip();
@@ -70,7 +70,7 @@ public partial class CustomerTests
 	}
 
 	[Fact]
-	public void J16_DentingCustomerIsTheOneWhoTalks()
+	public void DentingCustomerIsTheOneWhoTalks()
 	{
 		Car1Enter enter = Rig<Car1Enter>();
 		CustomerScript customer = Customer(enter.Characters, enter.TaskToPerform);
@@ -96,7 +96,7 @@ public partial class CustomerTests
 	}
 
 	[Fact]
-	public void J16_ChassisDialogStopsAtSkipAndOk()
+	public void ChassisDialogStopsAtSkipAndOk()
 	{
 		CustomerScript customer = AtTheTaskStep(enter => enter.ChassisRepair_Start_Button());
 		customer.Skip3();
@@ -108,7 +108,7 @@ public partial class CustomerTests
 	}
 
 	[Fact]
-	public void J16_ElectricianDialogStopsAtSkipAndOk()
+	public void ElectricianDialogStopsAtSkipAndOk()
 	{
 		CustomerScript customer = AtTheTaskStep(enter => enter.Electrician_Start_Button());
 		customer.Skip2();

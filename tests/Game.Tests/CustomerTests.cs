@@ -4,7 +4,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Shop intros (J15), taking a customer's job (J16, CustomerScriptTests.cs) and pause (J17).</summary>
+/// <summary>Shop intros, taking a customer's job (CustomerScriptTests.cs) and pause.</summary>
 public partial class CustomerTests : EngineTest
 {
 	/// <summary>A script on a new object, its fields given blanks and each GameObject[] twelve blanks with an Animation.</summary>
@@ -26,7 +26,7 @@ public partial class CustomerTests : EngineTest
 	[InlineData(typeof(DentingClip_Script), 5)]
 	[InlineData(typeof(CarPaintClip_Script), 6)]
 	[InlineData(typeof(CarFuelClip8), 7)]
-	public void J15_ShopIntroHandsOverToItsLevel(Type clip, int level)
+	public void ShopIntroHandsOverToItsLevel(Type clip, int level)
 	{
 		PlayerPrefs.SetInt("Splash", 1);
 		PlayerPrefs.SetInt("Main", 1);
@@ -71,7 +71,7 @@ public partial class CustomerTests : EngineTest
 	}
 
 	[Fact]
-	public void J17_TyreShopPausesOnTheBackKeyAndTheMenu()
+	public void TyreShopPausesOnTheBackKeyAndTheMenu()
 	{
 		MainCamera();
 		Car1_Task task = Place<Car1_Task>("Car1_Task");
@@ -102,7 +102,7 @@ public partial class CustomerTests : EngineTest
 	}
 
 	[Fact]
-	public void J17_ElectricianPausesSilentlyWithClicksOff()
+	public void ElectricianPausesSilentlyWithClicksOff()
 	{
 		PlayerPrefs.SetInt("B", 1);
 		MainCamera();

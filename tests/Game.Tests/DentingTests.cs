@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J22: the denting shop (car 5), played with the tools dragged by the mouse.</summary>
+/// <summary>The denting shop (car 5), played with the tools dragged by the mouse.</summary>
 public class DentingTests : EngineTest
 {
 	/// <summary>The three spots of each stage: hammer holes, brush spots and weld spots share them.</summary>
@@ -101,7 +101,7 @@ public class DentingTests : EngineTest
 	}
 
 	[Fact]
-	public void J22_HammerBrushWeldAndTowelEachOpenTheNextToTheLevelEnd()
+	public void HammerBrushWeldAndTowelEachOpenTheNextToTheLevelEnd()
 	{
 		Denting d = BuildDenting();
 		Engine.Frame();

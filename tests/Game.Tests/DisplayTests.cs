@@ -1,11 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The chosen-item displays (J14): the shared rule once, and the paint displays' reset flags and labels.</summary>
+/// <summary>The chosen-item displays: the shared rule once, and the paint displays' reset flags and labels.</summary>
 public class DisplayTests : EngineTest
 {
 	[Fact]
-	public void J14_ADisplayShowsTheLowestChosenKeyWhileItsFlagIsUp()
+	public void ADisplayShowsTheLowestChosenKeyWhileItsFlagIsUp()
 	{
 		HammerPlayerpref display = Place<HammerPlayerpref>("HammerPlayerpref");
 		display.Hammer = Six("Hammer");
@@ -31,7 +31,7 @@ public class DisplayTests : EngineTest
 	}
 
 	[Fact]
-	public void J14_PaintDisplaysTellTheResetPanelWhetherAnythingIsChosen()
+	public void PaintDisplaysTellTheResetPanelWhetherAnythingIsChosen()
 	{
 		Place<Paint_PlayerPrefs>("Paint_PlayerPrefs").Paint = Six("Paint");
 		Place<GlassPlayerprefs>("GlassPlayerprefs").Glass = Six("Glass");

@@ -1,11 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J19: the electrician (car 2) — scanner, wires, manual screws, bulbs.</summary>
+/// <summary>The electrician (car 2) — scanner, wires, manual screws, bulbs.</summary>
 public class ElectricianTests : EngineTest
 {
 	[Fact]
-	public void J19_ScannerOnItsSpotShowsTheWires()
+	public void ScannerOnItsSpotShowsTheWires()
 	{
 		MainCamera();
 		ScannerScript scanner = Tool<ScannerScript>("Scanner", small: true);
@@ -28,7 +28,7 @@ public class ElectricianTests : EngineTest
 	}
 
 	[Fact]
-	public void J19_WiresOnTheirSocketsOpenTheScrewStage()
+	public void WiresOnTheirSocketsOpenTheScrewStage()
 	{
 		MainCamera();
 		Drag_TransformElectricWires green = Tool<Drag_TransformElectricWires>("G", -6, 3, small: true);
@@ -76,7 +76,7 @@ public class ElectricianTests : EngineTest
 	}
 
 	[Fact]
-	public void J19_Car2WiresCountFromZeroAfterAnUnfinishedRound()
+	public void Car2WiresCountFromZeroAfterAnUnfinishedRound()
 	{
 		MainCamera();
 		Drag_TransformElectricWires_2 green = Tool<Drag_TransformElectricWires_2>("G1", -6, 3, small: true);
@@ -105,7 +105,7 @@ public class ElectricianTests : EngineTest
 	}
 
 	[Fact]
-	public void J19_ScrewsOutAndBackInEndTheLevel()
+	public void ScrewsOutAndBackInEndTheLevel()
 	{
 		MainCamera();
 		ScrewTransform driver = Tool<ScrewTransform>("Mannual_Screw", small: true);
@@ -180,7 +180,7 @@ public class ElectricianTests : EngineTest
 	}
 
 	[Fact]
-	public void J19_ScrewAndBulbsPickedAreSavedAndShown()
+	public void ScrewAndBulbsPickedAreSavedAndShown()
 	{
 		Car2_Task car = Place<Car2_Task>("Car2_Task");
 		car.Selected = Six("Selected", false);

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J24: fuel and oil (car 7), played with the tools dragged by the mouse.</summary>
+/// <summary>Fuel and oil (car 7), played with the tools dragged by the mouse.</summary>
 public class FuelTests : EngineTest
 {
 	static readonly Vector3 TrayPoint = new Vector3(-5, 2, 0), PipePoint = new Vector3(-2, 3, 0), CapPoint = new Vector3(-6, -1, 0),
@@ -87,7 +87,7 @@ public class FuelTests : EngineTest
 	}
 
 	[Fact]
-	public void J24_TrayPipeOilCapBottleAndNozzleToTheLevelEnd()
+	public void TrayPipeOilCapBottleAndNozzleToTheLevelEnd()
 	{
 		Fuel f = BuildFuel();
 		Engine.Frame();

@@ -5,7 +5,7 @@ using Xunit;
 public class GroupTests : EngineTest
 {
 	[Fact]
-	public void J28_CreateGroupMakesANumberedFixedColumnGridUnderTheParent()
+	public void CreateGroupMakesANumberedFixedColumnGridUnderTheParent()
 	{
 		GameObject prefab = new GameObject("LevelsGroup");
 		prefab.AddComponent<RectTransform>().offsetMax = new Vector2(4, 4);

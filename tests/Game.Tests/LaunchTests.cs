@@ -6,7 +6,7 @@ using Xunit;
 public class LaunchTests : EngineTest
 {
 	[Fact]
-	public void J1_LaunchReachesTheMainMenu()
+	public void LaunchReachesTheMainMenu()
 	{
 		LaunchScenes.Register();
 		Engine.LoadScene("Logo");
@@ -26,7 +26,7 @@ public class LaunchTests : EngineTest
 	}
 
 	[Fact]
-	public void J2_WelcomeBonusIsOfferedAndClaimed()
+	public void WelcomeBonusIsOfferedAndClaimed()
 	{
 		PlayerPrefs.SetInt("Diamond", 30);
 		LaunchScenes.Register();
@@ -48,7 +48,7 @@ public class LaunchTests : EngineTest
 	}
 
 	[Fact]
-	public void J2_ClaimedBonusIsNotOfferedAgain()
+	public void ClaimedBonusIsNotOfferedAgain()
 	{
 		PlayerPrefs.SetInt("Bonus", 1);
 		LaunchScenes.Register();

@@ -6,7 +6,7 @@ using UnityEngine.SocialPlatforms;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Buying mechanics (J10), buying and choosing outfits (J11), the assembly wheel shop (J13).</summary>
+/// <summary>Buying mechanics, buying and choosing outfits, the assembly wheel shop.</summary>
 public class MechanicTests : EngineTest
 {
 	/// <summary>
@@ -27,7 +27,7 @@ public class MechanicTests : EngineTest
 	}
 
 	[Fact]
-	public void J10_BuyingAMechanicTakesThePriceUnlocksItAndReportsTheAchievement()
+	public void BuyingAMechanicTakesThePriceUnlocksItAndReportsTheAchievement()
 	{
 		PlayerPrefs_Characters shop = Rig<PlayerPrefs_Characters>();
 		shop.Character2 = 300;
@@ -64,7 +64,7 @@ public class MechanicTests : EngineTest
 	}
 
 	[Fact]
-	public void J11_BuyingAndChoosingAnOutfitLeavesOneMechanicKeyAndLoadsModeSelection()
+	public void BuyingAndChoosingAnOutfitLeavesOneMechanicKeyAndLoadsModeSelection()
 	{
 		PlayerPrefs_Characters1 outfits = Rig<PlayerPrefs_Characters1>();
 		outfits.Character1_OutFit2 = 150;
@@ -99,7 +99,7 @@ public class MechanicTests : EngineTest
 	}
 
 	[Fact]
-	public void J11_PickingAMechanicAndAnOutfitThenGoingBack()
+	public void PickingAMechanicAndAnOutfitThenGoingBack()
 	{
 		Select_Character select = Rig<Select_Character>();
 		Select_Character_LR outfit = Rig<Select_Character_LR>();
@@ -142,7 +142,7 @@ public class MechanicTests : EngineTest
 	}
 
 	[Fact]
-	public void J11_ALevelShowsTheChosenMechanicForItsFirstTwoSeconds()
+	public void ALevelShowsTheChosenMechanicForItsFirstTwoSeconds()
 	{
 		PlayerPrefs.SetInt("Character_Mechanics11", 1);
 		Player_Pref_Character shown = Rig<Player_Pref_Character>();
@@ -157,7 +157,7 @@ public class MechanicTests : EngineTest
 	}
 
 	[Fact]
-	public void J13_BuyingAnAssemblyWheelTakesThePriceSelectsItAndClosesThePanel()
+	public void BuyingAnAssemblyWheelTakesThePriceSelectsItAndClosesThePanel()
 	{
 		CarAssemblyUnlockedItems shop = Rig<CarAssemblyUnlockedItems>();
 		Show(shop.CF_Wheel_Unlocked1);

@@ -16,7 +16,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void J3_PlayGoesToCharacterSelectionFirstAndModeSelectionLater()
+	public void PlayGoesToCharacterSelectionFirstAndModeSelectionLater()
 	{
 		MainMenu menu = Menu();
 		menu.Color_Anim.SetActive(false);
@@ -34,7 +34,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void J3_ExitPanelOpensWithExitOrEscapeClosesOnNoAndQuitsOnYes()
+	public void ExitPanelOpensWithExitOrEscapeClosesOnNoAndQuitsOnYes()
 	{
 		MainMenu menu = Menu();
 		Engine.Run(0.1f);
@@ -55,7 +55,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void J3_PanelsOpenAndCloseAndStoreLinksOpenTheirPages()
+	public void PanelsOpenAndCloseAndStoreLinksOpenTheirPages()
 	{
 		MainMenu menu = Menu();
 		Engine.Run(0.1f);
@@ -91,7 +91,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void J3_MiniGamesLoadPaintAndTracingBook()
+	public void MiniGamesLoadPaintAndTracingBook()
 	{
 		MiniGames games = Place<MiniGames>("MiniGames");
 		games.Loading.SetActive(false);
@@ -107,7 +107,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void J4_SoundButtonsWriteTheirKeysAndSwapTheirIcons()
+	public void SoundButtonsWriteTheirKeysAndSwapTheirIcons()
 	{
 		MainMenu menu = Menu();
 		Hide(menu.SoundOn, menu.SoundOFF, menu.BSoundOn, menu.BSoundOFF);
@@ -133,7 +133,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void J4_ClicksAreSilentWhileButtonSoundIsOff()
+	public void ClicksAreSilentWhileButtonSoundIsOff()
 	{
 		MainMenu menu = Menu();
 		Place<ClickSound>("ClickSound");
@@ -153,7 +153,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void J5_FreeRewardCountsDownThenTurnsFreeAfterTwelveHours()
+	public void FreeRewardCountsDownThenTurnsFreeAfterTwelveHours()
 	{
 		CheckBonusClaim claim = Place<CheckBonusClaim>("DailyReward");
 		claim.DailyReward.SetActive(false);
@@ -179,7 +179,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void J5_ClaimableRewardShowsItsButtonOnTheNextStart()
+	public void ClaimableRewardShowsItsButtonOnTheNextStart()
 	{
 		PlayerPrefs.SetInt("Reward_Claim1", 1);
 		PlayerPrefs.SetInt("Reward_Claim", 1);
@@ -204,7 +204,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void J6_FinishedVideoPaysDiamondsThenCountsDownTwoMinutes()
+	public void FinishedVideoPaysDiamondsThenCountsDownTwoMinutes()
 	{
 		CreditVideoAdd video = VideoAd();
 		Assert.Equal("50", video.T_Remote_VideoAd.text);
@@ -226,7 +226,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void J6_SkippedVideoPaysNothingAndFailedVideoSaysNoAd()
+	public void SkippedVideoPaysNothingAndFailedVideoSaysNoAd()
 	{
 		CreditVideoAdd video = VideoAd();
 		video.VideoAds_CollectCoins.SetActive(true);
@@ -246,7 +246,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void J7_MenuAdPointsShowAnInterstitialUntilAdsAreRemoved()
+	public void MenuAdPointsShowAnInterstitialUntilAdsAreRemoved()
 	{
 		MainMenu menu = Menu();
 		menu.Setting();
@@ -270,7 +270,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void J8_NotEnoughCashPanelsOpenAndClose()
+	public void NotEnoughCashPanelsOpenAndClose()
 	{
 		NotEnoughCash cash = Place<NotEnoughCash>("NotEnoughCash");
 		cash.In_App_Pannel.SetActive(false);
@@ -300,7 +300,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void J8_LowBalanceWarnsOnceAndTheHudShowsDiamond()
+	public void LowBalanceWarnsOnceAndTheHudShowsDiamond()
 	{
 		PlayerPrefs.SetInt("Diamond", 150);
 		Warning_Coins warning = Place<Warning_Coins>("Warning_Coins");
@@ -324,7 +324,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void J9_ScoresAndAchievementsReachTheLeaderboard()
+	public void ScoresAndAchievementsReachTheLeaderboard()
 	{
 		LeaderboardManager leaderboard = new GameObject("LeaderboardManager").AddComponent<LeaderboardManager>();
 		LeaderBoardScore board = Place<LeaderBoardScore>("LeaderBoardScore");

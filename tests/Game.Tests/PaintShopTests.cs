@@ -55,7 +55,7 @@ public class PaintShopTests : EngineTest
 	}
 
 	[Fact]
-	public void J23_SprayingTheThreePartsOpensTheDesignPanel()
+	public void SprayingTheThreePartsOpensTheDesignPanel()
 	{
 		DragTransform5 gun = PaintGun();
 		MonoBehaviour[] parts = { Part<Paint_TriggerEnter>(-4f), Part<Paint_TriggerEnter2>(0f), Part<Paint_TriggerEnter3>(4f) };
@@ -83,7 +83,7 @@ public class PaintShopTests : EngineTest
 	}
 
 	[Fact]
-	public void J23_APartSprayedTwiceCountsOnceAndItsSprayStopsWhenTheGunLeaves()
+	public void APartSprayedTwiceCountsOnceAndItsSprayStopsWhenTheGunLeaves()
 	{
 		DragTransform5 gun = PaintGun();
 		Paint_TriggerEnter part = Part<Paint_TriggerEnter>(-4f);
@@ -108,7 +108,7 @@ public class PaintShopTests : EngineTest
 	}
 
 	[Fact]
-	public void J23_PicksFromPaintToSpoilerShowOnTheCarAndAgreeingEndsTheLevel()
+	public void PicksFromPaintToSpoilerShowOnTheCarAndAgreeingEndsTheLevel()
 	{
 		Car_6Tasks tasks = Place<Car_6Tasks>("Car_6Tasks");
 		tasks.Objects = Six("Object");
@@ -213,7 +213,7 @@ public class PaintShopTests : EngineTest
 	[InlineData("Stickers_Reset", "Stickers_Reset", 3, "Stickers", "F_Stickers", "StickersPlayerPrefs.Stickers_Check Fueling_Stickers_PPF.Stickers_Check")]
 	[InlineData("Glass_Reset", "Glass_Reset", 4, "Glass", "F_Glass", "GlassPlayerprefs.Glass_Check Fueling_Glass_PPF.Glass_Check")]
 	[InlineData("Spoilers_Reset", "Spoilers_Reset", 5, "Spoiler", "F_Spoiler", "SpoilersPlayerprefs.Spoiler_Check Fueling_Spoiler_PPF.Spoiler_Check")]
-	public void J23_AResetAskedGivesSlotOneBackOnYesAndChangesNothingOnNo(string ask, string answer, int index, string key, string sideKey, string flags)
+	public void AResetAskedGivesSlotOneBackOnYesAndChangesNothingOnNo(string ask, string answer, int index, string key, string sideKey, string flags)
 	{
 		CarPaintResetCode reset = ResetPopups();
 		string[] raised = (flags + " Unlocked_Items.CheckUnLocked").Split(' ');
@@ -249,7 +249,7 @@ public class PaintShopTests : EngineTest
 	}
 
 	[Fact]
-	public void J23_ResetCounterRepaintsFromTheSecondCallOnAndReArmsTheParts()
+	public void ResetCounterRepaintsFromTheSecondCallOnAndReArmsTheParts()
 	{
 		DragTransform5 gun = PaintGun();
 		Paint_TriggerEnter part = Part<Paint_TriggerEnter>(-4f);

@@ -24,7 +24,7 @@ public class PaintTests : EngineTest
 	}
 
 	[Fact]
-	public void J27_ModeTogglesSetTheDrawModeOnlyWhenTurnedOn()
+	public void ModeTogglesSetTheDrawModeOnlyWhenTurnedOn()
 	{
 		MobilePaint canvas = Canvas();
 		Toggle brush = ModeToggle<ToggleBrushModeUI>("Brush");
@@ -51,7 +51,7 @@ public class PaintTests : EngineTest
 	}
 
 	[Fact]
-	public void J27_ModeTogglesAreSilentWhenButtonSoundsAreOff()
+	public void ModeTogglesAreSilentWhenButtonSoundsAreOff()
 	{
 		PlayerPrefs.SetInt("B", 1);
 		MobilePaint canvas = Canvas();
@@ -65,7 +65,7 @@ public class PaintTests : EngineTest
 	}
 
 	[Fact]
-	public void J27_ClearButtonClearsThePaintedCanvas()
+	public void ClearButtonClearsThePaintedCanvas()
 	{
 		MainCamera();
 		MobilePaint canvas = Canvas();
@@ -82,7 +82,7 @@ public class PaintTests : EngineTest
 	}
 
 	[Fact]
-	public void J27_SwatchTakesThePaintColour()
+	public void SwatchTakesThePaintColour()
 	{
 		MobilePaint canvas = Canvas();
 		canvas.paintColor = new Color(0.2f, 0.4f, 0.6f);
@@ -96,7 +96,7 @@ public class PaintTests : EngineTest
 	}
 
 	[Fact]
-	public void J27_PaletteOpensAndItsCloseIconClosesIt()
+	public void PaletteOpensAndItsCloseIconClosesIt()
 	{
 		MainCamera();
 		MobilePaint canvas = Canvas();

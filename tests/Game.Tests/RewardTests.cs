@@ -4,8 +4,8 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// The level reward (J25): a reward counter, COUNT, the two end screens that start the counters on
-/// their timers; and the counters' sound key "S" (J4).
+/// The level reward: a reward counter, COUNT, the two end screens that start the counters on
+/// their timers; and the counters' sound key "S".
 /// </summary>
 public class RewardTests : EngineTest
 {
@@ -39,7 +39,7 @@ public class RewardTests : EngineTest
 	}
 
 	[Fact]
-	public void J25_ARewardCountsUpItsPartsThenPaysDiamondsAndPostsTheLeaderboardTotal()
+	public void ARewardCountsUpItsPartsThenPaysDiamondsAndPostsTheLeaderboardTotal()
 	{
 		PlayerPrefs.SetInt("Diamond", 40);
 		PlayerPrefs.SetInt("LB_Score", 500);
@@ -96,7 +96,7 @@ public class RewardTests : EngineTest
 	}
 
 	[Fact]
-	public void J25_COUNTShowsUpToSixteenThenAddsSixteenDiamondsOnePerFrame()
+	public void COUNTShowsUpToSixteenThenAddsSixteenDiamondsOnePerFrame()
 	{
 		PlayerPrefs.SetInt("Diamond", 40);
 		COUNT count = Place<COUNT>("COUNT");
@@ -154,7 +154,7 @@ public class RewardTests : EngineTest
 	}
 
 	[Fact]
-	public void J25_CharacterEndCheersShowsTheShopsTicksThenStartsEveryCounter()
+	public void CharacterEndCheersShowsTheShopsTicksThenStartsEveryCounter()
 	{
 		PlayerPrefs.SetInt("Diamond", 10);
 		CharacterEnd end = EndScreen();
@@ -185,7 +185,7 @@ public class RewardTests : EngineTest
 	}
 
 	[Fact]
-	public void J25_CharacterEndHoldsTheCountersWhileTheRatePromptIsOpen()
+	public void CharacterEndHoldsTheCountersWhileTheRatePromptIsOpen()
 	{
 		PlayerPrefs.SetInt("RateUs", 1);
 		CharacterEnd end = EndScreen();
@@ -211,7 +211,7 @@ public class RewardTests : EngineTest
 	}
 
 	[Fact]
-	public void J25_TheAssemblyEndScreenStartsCountTask6AndItsOtherCountersAndDiamondGrows()
+	public void TheAssemblyEndScreenStartsCountTask6AndItsOtherCountersAndDiamondGrows()
 	{
 		PlayerPrefs.SetInt("Diamond", 10);
 		CharacterEndCarAssembly end = Place<CharacterEndCarAssembly>("CharacterEndCarAssembly");
@@ -241,7 +241,7 @@ public class RewardTests : EngineTest
 	}
 
 	[Fact]
-	public void J4_ACounterStaysSilentWhileCounterSoundIsOffInTheSettings()
+	public void ACounterStaysSilentWhileCounterSoundIsOffInTheSettings()
 	{
 		LaunchScenes.Register();
 		Engine.LoadScene("MainMenu");

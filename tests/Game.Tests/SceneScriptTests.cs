@@ -3,11 +3,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The small scene scripts (J29) and the debug reset (J30).</summary>
+/// <summary>The small scene scripts and the debug reset.</summary>
 public class SceneScriptTests : EngineTest
 {
 	[Fact]
-	public void J29_SceneScriptsMoveTurnSwapHidePickAndTypeOnTheirTimers()
+	public void SceneScriptsMoveTurnSwapHidePickAndTypeOnTheirTimers()
 	{
 		Position_Buildings2 buildings = Place<Position_Buildings2>("Buildings", 0, -1.41f);
 		buildings.gameObject.AddComponent<Collider>();
@@ -55,7 +55,7 @@ public class SceneScriptTests : EngineTest
 	}
 
 	[Fact]
-	public void J30_CheckDataErasesEveryKeyAndReloadsTheSceneAfterTenSeconds()
+	public void CheckDataErasesEveryKeyAndReloadsTheSceneAfterTenSeconds()
 	{
 		int builds = 0;
 		Engine.AddScene("Garage", () =>

@@ -15,7 +15,7 @@ public class ShopTests : EngineTest
 	}
 
 	[Fact]
-	public void J12_BuyingAHammerTakesThePriceSelectsItAndClosesThePanel()
+	public void BuyingAHammerTakesThePriceSelectsItAndClosesThePanel()
 	{
 		Unlocked_Items shop = Shop();
 		PlayerPrefs.SetInt("Diamond", 49);
@@ -50,7 +50,7 @@ public class ShopTests : EngineTest
 	}
 
 	[Fact]
-	public void J12_TheFifthBulbClosesTheBulbPanel()
+	public void TheFifthBulbClosesTheBulbPanel()
 	{
 		Unlocked_Items shop = Shop();
 		PlayerPrefs.SetInt("Diamond", 400);
@@ -64,7 +64,7 @@ public class ShopTests : EngineTest
 	}
 
 	[Fact]
-	public void J12_LocksOfOwnedItemsHideOnceCheckUnLockedIsRaised()
+	public void LocksOfOwnedItemsHideOnceCheckUnLockedIsRaised()
 	{
 		PlayerPrefs.SetInt("P_Screw_2", 1);
 		PlayerPrefs.SetInt("P_Paint_2", 1);
@@ -86,7 +86,7 @@ public class ShopTests : EngineTest
 	}
 
 	[Fact]
-	public void J14_SpoilersShowTheLowestChosenKey()
+	public void SpoilersShowTheLowestChosenKey()
 	{
 		SpoilersPlayerprefs display = Place<SpoilersPlayerprefs>("Spoilers");
 		display.Spoilers = Six("Spoiler");

@@ -136,7 +136,7 @@ public class TyreShopTests : EngineTest
 	}
 
 	[Fact]
-	public void J18_TheTyreShopTaskRunsFromTheLiftToTheLevelEnd()
+	public void TheTyreShopTaskRunsFromTheLiftToTheLevelEnd()
 	{
 		GameObject screwPannel = Hidden("ScrewPannel"), inflatorPannel = Hidden("InflatorPannel");
 		var lift = Lift();
@@ -207,7 +207,7 @@ public class TyreShopTests : EngineTest
 	}
 
 	[Fact]
-	public void J18_AScrewPointTakesTheScrewdriverOnce()
+	public void AScrewPointTakesTheScrewdriverOnce()
 	{
 		var screws = Screws(null);
 		Engine.Frame();
@@ -220,7 +220,7 @@ public class TyreShopTests : EngineTest
 	}
 
 	[Fact]
-	public void J18_HeldTooLongTheTyreBlowsOutAndANewWheelIsBought()
+	public void HeldTooLongTheTyreBlowsOutAndANewWheelIsBought()
 	{
 		var tyres = Pump(null);
 		GameObject wheelPannel = tyres.left.TyrePannel1;
@@ -270,7 +270,7 @@ public class TyreShopTests : EngineTest
 	}
 
 	[Fact]
-	public void J18_WithOnlyTheRightTyreFullThePumpPointsToTheLeftOne()
+	public void WithOnlyTheRightTyreFullThePumpPointsToTheLeftOne()
 	{
 		var tyres = Pump(null);
 		CarInflatorTransform pump = tyres.pump;
