@@ -66,10 +66,10 @@ public class Count_Task8_1 : MonoBehaviour
         // less than Remote_Score.
         total_Check = Remote_Score / DivideNumber;
 
-        y[0] = (int) Random.Range(0,Rangecheck);
-        y[1] = (int) Random.Range(0,Rangecheck);
-        y[2] = (int) Random.Range(0,Rangecheck);
-        y[3] = (int) Random.Range(0,Rangecheck);
+        y[0] = Random.Range(0,Rangecheck);
+        y[1] = Random.Range(0,Rangecheck);
+        y[2] = Random.Range(0,Rangecheck);
+        y[3] = Random.Range(0,Rangecheck);
 
         // Each pair is the base minus and plus the same offset, so every pair sums to twice
         // total_Check.

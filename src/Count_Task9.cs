@@ -59,12 +59,12 @@ public class Count_Task9 : MonoBehaviour
         total_Check = Remote_Score / DivideNumber;
 
         // Offsets can reach total_Check-1, so every lower part of a pair stays at 1 or above.
-        y[0] = (int)Random.Range(0, total_Check);
-        y[1] = (int)Random.Range(0, total_Check);
-        y[2] = (int)Random.Range(0, total_Check);
-        y[3] = (int)Random.Range(0, total_Check);
+        y[0] = Random.Range(0, total_Check);
+        y[1] = Random.Range(0, total_Check);
+        y[2] = Random.Range(0, total_Check);
+        y[3] = Random.Range(0, total_Check);
         // y[4] is drawn but is not used in any part below.
-        y[4] = (int)Random.Range(0, total_Check);
+        y[4] = Random.Range(0, total_Check);
 
         z[0] = total_Check - y[0];
         z[1] = total_Check + y[0];

@@ -13,7 +13,7 @@ public class Group : MonoBehaviour {
 	#region Public methods
 
 	public static GameObject CreateGroup(GameObject levelsGroupPrefab, Transform groupsParent, int groupIndex, int columnsPerGroup) {
-		GameObject newGroup = (GameObject) GameObject.Instantiate(levelsGroupPrefab, Vector3.zero, Quaternion.identity);
+		GameObject newGroup = GameObject.Instantiate(levelsGroupPrefab, Vector3.zero, Quaternion.identity);
 		newGroup.transform.SetParent(groupsParent);
 		newGroup.name = "Group-" + CommonUtil.IntToString(groupIndex + 1);
 		newGroup.transform.localScale = Vector3.one;

@@ -41,6 +41,8 @@ namespace UnityEngine
 			return copy;
 		}
 
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Instantiate((Object)original, position, rotation); }
+
 		internal Object CloneFields() { return (Object)MemberwiseClone(); }
 		public override string ToString() { return name; }
 	}
