@@ -18,8 +18,7 @@ public class TittleScreen : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// -1 equals SleepTimeout.NeverSleep, which keeps the screen on.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		PlayerPrefs.SetInt ("Key", 1);
 		PlayerPrefs.SetInt ("Warning", 0);
 

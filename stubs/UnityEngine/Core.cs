@@ -56,6 +56,11 @@ namespace UnityEngine
 		public static int height { get; internal set; } = 720;
 	}
 
+	public sealed class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public static class QualitySettings
 	{
 		public static int vSyncCount = 1;
