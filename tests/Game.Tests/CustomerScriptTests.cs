@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J16: a shop's start button brings the customer in; CustomerScript's dialogue, Ok and Skip.</summary>
+/// <summary>A shop's start button brings the customer in; CustomerScript's dialogue, Ok and Skip.</summary>
 public partial class CustomerTests
 {
 	/// <summary>CustomerScript on the characters a start script brings in, sharing its task popup.</summary>
@@ -28,7 +28,7 @@ public partial class CustomerTests
 	}
 
 	[Fact]
-	public void J16_TyreCustomerTalksAndOkStartsTheJob()
+	public void TyreCustomerTalksAndOkStartsTheJob()
 	{
 		CustomerScript customer = TyreCustomerIn();
 		Engine.Run(5f);
@@ -55,7 +55,7 @@ public partial class CustomerTests
 	}
 
 	[Fact]
-	public void J16_SkipJumpsToTheTaskPopup()
+	public void SkipJumpsToTheTaskPopup()
 	{
 		CustomerScript customer = TyreCustomerIn();
 		customer.Skip();
@@ -70,7 +70,7 @@ public partial class CustomerTests
 	}
 
 	[Fact]
-	public void J16_DentingCustomerIsTheOneWhoTalks()
+	public void DentingCustomerIsTheOneWhoTalks()
 	{
 		Car1Enter enter = Rig<Car1Enter>();
 		CustomerScript customer = Customer(enter.Characters, enter.TaskToPerform);
@@ -80,6 +80,42 @@ public partial class CustomerTests
 		Assert.True(customer.TaskToPerform5.activeSelf);
 		Assert.True(customer.Customer[3].GetComponent<Animation>().IsPlaying("idle1"));
 		Assert.False(customer.Customer[0].GetComponent<Animation>().isPlaying);
+		AssertClean();
+	}
+
+	/// <summary>A Car1Enter shop started by its button, run until its customer's task step has shown the popup.</summary>
+	static CustomerScript AtTheTaskStep(System.Action<Car1Enter> startButton)
+	{
+		Car1Enter enter = Rig<Car1Enter>();
+		CustomerScript customer = Customer(enter.Characters, enter.TaskToPerform);
+		Hide(customer.TaskToPerform2, customer.TaskToPerform3, customer.Show_Objects2, customer.Show_Objects3);
+		Engine.Run(0.1f);
+		startButton(enter);
+		Engine.Run(20f);
+		return customer;
+	}
+
+	[Fact]
+	public void ChassisDialogStopsAtSkipAndOk()
+	{
+		CustomerScript customer = AtTheTaskStep(enter => enter.ChassisRepair_Start_Button());
+		customer.Skip3();
+		customer.Ok3();
+		Engine.Run(10f);
+		Assert.False(customer.TaskToPerform3.activeSelf);
+		Assert.True(customer.Show_Objects3.activeSelf);
+		AssertClean();
+	}
+
+	[Fact]
+	public void ElectricianDialogStopsAtSkipAndOk()
+	{
+		CustomerScript customer = AtTheTaskStep(enter => enter.Electrician_Start_Button());
+		customer.Skip2();
+		customer.Ok2();
+		Engine.Run(10f);
+		Assert.False(customer.TaskToPerform2.activeSelf);
+		Assert.True(customer.Show_Objects2.activeSelf);
 		AssertClean();
 	}
 }

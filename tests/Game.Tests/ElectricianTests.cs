@@ -1,11 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J19: the electrician (car 2) — scanner, wires, manual screws, bulbs.</summary>
+/// <summary>The electrician (car 2) — scanner, wires, manual screws, bulbs.</summary>
 public class ElectricianTests : EngineTest
 {
 	[Fact]
-	public void J19_ScannerOnItsSpotShowsTheWires()
+	public void ScannerOnItsSpotShowsTheWires()
 	{
 		MainCamera();
 		ScannerScript scanner = Tool<ScannerScript>("Scanner", small: true);
@@ -28,7 +28,7 @@ public class ElectricianTests : EngineTest
 	}
 
 	[Fact]
-	public void J19_WiresOnTheirSocketsOpenTheScrewStage()
+	public void WiresOnTheirSocketsOpenTheScrewStage()
 	{
 		MainCamera();
 		Drag_TransformElectricWires green = Tool<Drag_TransformElectricWires>("G", -6, 3, small: true);
@@ -76,7 +76,36 @@ public class ElectricianTests : EngineTest
 	}
 
 	[Fact]
-	public void J19_ScrewsOutAndBackInEndTheLevel()
+	public void Car2WiresCountFromZeroAfterAnUnfinishedRound()
+	{
+		MainCamera();
+		Drag_TransformElectricWires_2 green = Tool<Drag_TransformElectricWires_2>("G1", -6, 3, small: true);
+		green.a = -6; green.b = 3;
+		Drag_TransformElectricWires2_2 red = Tool<Drag_TransformElectricWires2_2>("R1", -6, 0, small: true);
+		red.a = -6; red.b = 0;
+		Drag_TransformElectricWires3_2 purple = Tool<Drag_TransformElectricWires3_2>("P1", -6, -3, small: true);
+		purple.a = -6; purple.b = -3;
+		Spot<ElectricalPoint1_2, CapsuleCollider2D>(2, 3, small: true).GreenTransform = green.gameObject;
+		Spot<ElectricalPoint2_2, CapsuleCollider2D>(2, 0, small: true).RedTransform = red.gameObject;
+		ElectricalPoint3_2 purpleSocket = Spot<ElectricalPoint3_2, CapsuleCollider2D>(2, -3, small: true);
+		purpleSocket.PurpleTransform = purple.gameObject;
+		purpleSocket.WireValue = 3;
+		Hide(purpleSocket.SccrewPannel);
+		PlayerPrefs.SetInt("Wires", 2); // an earlier round left unfinished
+
+		Drag(green.gameObject, new Vector3(2, 3, 0));
+		Drag(red.gameObject, new Vector3(2, 0, 0));
+		Engine.Run(2.5f);
+		Assert.False(purpleSocket.SccrewPannel.activeSelf);
+		Drag(purple.gameObject, purpleSocket.transform.position);
+		Engine.Run(2.5f);
+		Assert.True(purpleSocket.SccrewPannel.activeSelf);
+		Assert.False(PlayerPrefs.HasKey("Wires"));
+		AssertClean();
+	}
+
+	[Fact]
+	public void ScrewsOutAndBackInEndTheLevel()
 	{
 		MainCamera();
 		ScrewTransform driver = Tool<ScrewTransform>("Mannual_Screw", small: true);
@@ -151,7 +180,7 @@ public class ElectricianTests : EngineTest
 	}
 
 	[Fact]
-	public void J19_ScrewAndBulbsPickedAreSavedAndShown()
+	public void ScrewAndBulbsPickedAreSavedAndShown()
 	{
 		Car2_Task car = Place<Car2_Task>("Car2_Task");
 		car.Selected = Six("Selected", false);
