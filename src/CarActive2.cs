@@ -6,26 +6,21 @@ using UnityEngine;
 public class CarActive2 : MonoBehaviour
 {
 	public GameObject Car, Car1, Car2;
-	private bool sequenceScheduled;
 
 
 	// Use this for initialization
 	void Start ()
 	{
 		Car1.SetActive (true);
+		// Queued once: the sound turns on about 1.3 s in and everything switches about 3.2 s in.
+		Invoke ("t1", 3.2f);
+		Invoke ("t2", 1.3f);
 	}
 
 
 	// Update is called once per frame
 	void Update ()
 	{
-		// The timers are scheduled only once; the sound turns on about
-		// 1.3 s in and everything switches about 3.2 s in.
-		if (sequenceScheduled)
-			return;
-		sequenceScheduled = true;
-		Invoke ("t1", 3.2f);
-		Invoke ("t2", 1.3f);
 	}
 
 	void t2(){
